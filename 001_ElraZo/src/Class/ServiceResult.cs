@@ -1,0 +1,12 @@
+namespace ElraZo
+{
+    namespace Model
+    {
+        public enum ServiceResults
+        {
+            Success,
+            Fail,
+            Error
+        }
+    }
+}

@@ -1,0 +1,10 @@
+using System;
+
+namespace ElraZo
+{
+    public class CategoriaAttiva
+    {
+        public int IDCategoriaPrenotazione { get; set; }
+        public String Descrizione { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace ElraZo
+{
+    public class FeaturedImage
+    {
+        public string source { get; set; }
+    }
+}

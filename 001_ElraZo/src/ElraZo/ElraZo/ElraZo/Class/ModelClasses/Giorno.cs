@@ -1,0 +1,11 @@
+namespace ElraZo
+{
+    public class Giorno
+    {
+
+        public int id { get; set; }
+        public string orarioMattina { get; set; }
+        public string orarioPomeriggio { get; set; }
+
+    }
+}

@@ -1,0 +1,12 @@
+using Android.Graphics;
+using Android.Webkit;
+
+namespace ElraZo.Droid
+{
+    class ChromeClient : WebChromeClient
+    {
+        public ChromeClient()
+        {
+        }
+    }
+}

@@ -1,0 +1,22 @@
+using Android.Runtime;
+using Android.Views;
+using AndroidX.ViewPager.Widget;
+using System;
+
+namespace MaterialCalendarLibrary
+{
+	[global::Android.Runtime.Register("com/prolificinteractive/materialcalendarview/CalendarPagerAdapter", DoNotGenerateAcw = true)]
+	internal class CalendarPagerAdapterInvoker : CalendarPagerAdapter
+	{
+		static IntPtr id_isInstanceOfView_Ljava_lang_Object_;
+
+
+		public CalendarPagerAdapterInvoker(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
+		{
+		}
+
+		protected override Type ThresholdType {
+			get { return typeof(CalendarPagerAdapterInvoker); }
+		}
+	}
+}
