@@ -6,7 +6,15 @@ namespace ElraZo
         {
             Success,
             Fail,
-            Error
+            Error,
+            ConnectionError = Error,
+            No_Connection = Error,
+            NULLA = Error,
+            KO = Error,
+            SERVER_DOWN = Error,
+            LoginFailed = Fail,
+            OK = Success,
+            SUCCESS = Success
         }
     }
 }
