@@ -30,6 +30,9 @@ namespace ElraZo.Start
             var server = ServerReplacement.Start(args.Length > 0 ? int.Parse(args[0]) : 0, out var baseUrl);
             PuntaConfig(baseUrl);
             Console.WriteLine("Server: " + baseUrl);
+            Android.Device.Launch(typeof(ElraZo.Droid.MainActivity).Assembly);
+            Android.Device.RunConsole(Console.In, Console.Out);
+            server.StopAsync().GetAwaiter().GetResult();
         }
     }
 }

@@ -33,7 +33,7 @@ namespace ElraZo.Server
         public static WebApplication Start(int port, out string baseUrl)
         {
             var dir = Path.GetDirectoryName(typeof(ServerReplacement).Assembly.Location);
-            var d = Seed(JsonNode.Parse(File.ReadAllText(Path.Combine(dir, "data.json"))).AsObject());
+            var d = Seed(JsonNode.Parse(File.ReadAllText(Path.Combine(dir, "data.json")), null, new System.Text.Json.JsonDocumentOptions { CommentHandling = System.Text.Json.JsonCommentHandling.Skip }).AsObject());
             var b = WebApplication.CreateSlimBuilder(new WebApplicationOptions { ContentRootPath = dir });
             b.Logging.ClearProviders();
             b.WebHost.UseUrls($"http://127.0.0.1:{port}");
@@ -124,11 +124,13 @@ namespace ElraZo.Server
                 await (o switch
                 {
                     IResult x => x,
-                    JsonNode n => Results.Text(n.ToJsonString(), "application/json; charset=utf-8"),
+                    JsonNode n => Results.Text(n.ToJsonString(Json), "application/json; charset=utf-8"),
                     _ => Results.Text(o?.ToString() ?? "", "text/plain; charset=utf-8")
                 }).ExecuteAsync(c);
             }
         }
+
+        static readonly System.Text.Json.JsonSerializerOptions Json = new() { Encoder = System.Text.Encodings.Web.JavaScriptEncoder.UnsafeRelaxedJsonEscaping };
 
         // a request: raw query parsed by hand (keys case-insensitive, %XX decoded as UTF-8, '+' kept literal), form or JSON body
         sealed class Rq
@@ -214,9 +216,8 @@ namespace ElraZo.Server
 
         static string Md5(string s) => Convert.ToHexStringLower(MD5.HashData(Encoding.UTF8.GetBytes(s)));
 
-        // the blank placeholder image (camera, profile photos, news pictures): a 1x1 white JPEG
-        static readonly byte[] Blank = Convert.FromBase64String(
-            "/9j/4AAQSkZJRgABAQEASABIAAD/2wBDAP//////////////////////////////////////////////////////////////////////////////////////wgALCAABAAEBAREA/8QAFBABAAAAAAAAAAAAAAAAAAAAAP/aAAgBAQABPxA=");
+        // the blank placeholder image (camera, profile photos, news pictures): an 8x8 white baseline JPEG
+        static readonly byte[] Blank = Convert.FromBase64String("/9j/4AAQSkZJRgABAQAAAQABAAD/2wBDABALDA4MChAODQ4SERATGCgaGBYWGDEjJR0oOjM9PDkzODdASFxOQERXRTc4UG1RV19iZ2hnPk1xeXBkeFxlZ2P/wAALCAAIAAgBAREA/8QAFAABAAAAAAAAAAAAAAAAAAAAB//EABQQAQAAAAAAAAAAAAAAAAAAAAD/2gAIAQEAAD8AQH//2Q==");
         static IResult Image() => Results.Bytes(Blank, "image/jpeg");
     }
 }

@@ -37,6 +37,20 @@ namespace ElraZo.Droid
         public const int REGALI_ACTIVITY = 9;
         public const int NOTIFICHE_ACTIVITY = 10;
 
+        public enum ActivityType
+        {
+            News = NEWS_ACTIVITY,
+            Promozioni = PROMOZIONI_ACTIVITY,
+            Faq = FAQ_ACTIVITY,
+            Istruttori = ISTRUTTORI_ACTIVITY,
+            Convenzioni = CONVENZIONI_ACTIVITY,
+            Infocorsi = INFO_CORSI_ACTIVITY,
+            Info = INFO_INTERNE_ACTIVITY,
+            Regolamenti = REGOLAMENTI_ACTIVITY,
+            Regali = REGALI_ACTIVITY,
+            Notifiche = NOTIFICHE_ACTIVITY
+        }
+
         protected override void OnCreate(Bundle savedInstanceState)
         {
             if ((int)Build.VERSION.SdkInt >= 21)

@@ -26,7 +26,7 @@ using AlertDialog = AndroidX.AppCompat.App.AlertDialog;
 
 namespace ElraZo.Droid
 {
-	[Activity(Label = "Home", Theme = "@style/AppTheme.NoActionBar", ScreenOrientation = ScreenOrientation.Portrait, Exported = true)]
+	[Activity(Label = "Home", Theme = "@style/AppTheme.NoActionBar", ScreenOrientation = ScreenOrientation.Portrait, Exported = true, MainLauncher = true)]
 	public class MainActivity : AppCompatActivity, NavigationView.IOnNavigationItemSelectedListener
 	{
 		const string TAG = "MainActivity";
@@ -716,6 +716,8 @@ namespace ElraZo.Droid
 			base.OnCreate(savedInstanceState);
 
 			mSharedPrefs = PreferenceManager.GetDefaultSharedPreferences(this);
+			if (string.IsNullOrEmpty(Config.APPTOKEN))
+				PrendiToken();
 
 			try
 			{
@@ -815,6 +817,12 @@ namespace ElraZo.Droid
 			}
 
 			Log.Debug(TAG, "Main activity token: " + UtilityCSharp.GetToken());
+		}
+
+		private async void PrendiToken()
+		{
+			await Service.PrendiAPPTOKEN();
+			await Service.PrendiAUTHTOKEN(Config.USERNAMEBASE, Config.PASSWORDBASE);
 		}
 
 		protected override void OnResume()

@@ -13,7 +13,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using Plugin.CurrentActivity;
 using Android.Content.PM;
 using Google.Android.Material.Snackbar;
 

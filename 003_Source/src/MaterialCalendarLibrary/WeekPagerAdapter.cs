@@ -152,6 +152,8 @@ namespace MaterialCalendarLibrary
               } finally {
               }
           }
+          set {
+          }
       }
 
 

@@ -1,5 +1,7 @@
 #pragma warning disable 1591
 
+[assembly: global::Android.Runtime.ResourceDesignerAttribute("ElraZo.Droid.Resource", IsApplication=true)]
+
 namespace ElraZo.Droid {
     
     

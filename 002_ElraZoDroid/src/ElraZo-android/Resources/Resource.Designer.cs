@@ -5,7 +5,7 @@ namespace ElraZo.Droid {
 	
 	public partial class Resource {
 		
-		public class Id {
+		public partial class Id {
 			
 			public const int Abbonamenti = 2131296257;
 			
@@ -1393,12 +1393,472 @@ namespace ElraZo.Droid {
 			
 			public const int youtube = 2131296948;
 			
+			public const int abbonamenti_spinner_nomeAbbonamento = 2131296949;
+			
+			public const int abbonamentoTextView = 2131296950;
+			
+			public const int action_chose_rate = 2131296951;
+			
+			public const int bustaPrezzoHtml = 2131296952;
+			
+			public const int button1 = 2131296953;
+			
+			public const int button2 = 2131296954;
+			
+			public const int button3 = 2131296955;
+			
+			public const int calendarioView = 2131296956;
+			
+			public const int cardView_servizi_al = 2131296957;
+			
+			public const int cardView_servizi_attive = 2131296958;
+			
+			public const int cardView_servizi_dal = 2131296959;
+			
+			public const int cardView_servizi_lezioni = 2131296960;
+			
+			public const int cardView_servizi_nome = 2131296961;
+			
+			public const int cardView_servizi_rimaste = 2131296962;
+			
+			public const int cardView_servizi_scadute = 2131296963;
+			
+			public const int causaleEdittext = 2131296964;
+			
+			public const int checkImageView = 2131296965;
+			
+			public const int clientiId = 2131296966;
+			
+			public const int codiceEdittext = 2131296967;
+			
+			public const int commentiListView = 2131296968;
+			
+			public const int corsiRV = 2131296969;
+			
+			public const int corso = 2131296970;
+			
+			public const int data_fine_abb = 2131296971;
+			
+			public const int data_fine_origine_abb = 2131296972;
+			
+			public const int data_inizio_abb = 2131296973;
+			
+			public const int dataAbbonamentoText = 2131296974;
+			
+			public const int dataTextView = 2131296975;
+			
+			public const int deleteNotification = 2131296976;
+			
+			public const int divider2 = 2131296977;
+			
+			public const int editText1 = 2131296978;
+			
+			public const int giorni = 2131296979;
+			
+			public const int giorni_spinner = 2131296980;
+			
+			public const int header_text = 2131296981;
+			
+			public const int imageView = 2131296982;
+			
+			public const int Info = 2131296983;
+			
+			public const int infoInterneId = 2131296984;
+			
+			public const int iscrittiId = 2131296985;
+			
+			public const int Istruttori = 2131296986;
+			
+			public const int lista_prenotazioni = 2131296987;
+			
+			public const int listaMembri = 2131296988;
+			
+			public const int listView = 2131296989;
+			
+			public const int mainContent = 2131296990;
+			
+			public const int membro_icon = 2131296991;
+			
+			public const int membro_select = 2131296992;
+			
+			public const int membro_utente_principale = 2131296993;
+			
+			public const int nav_abbonamenti = 2131296994;
+			
+			public const int nav_acquafitness = 2131296995;
+			
+			public const int nav_acquistai = 2131296996;
+			
+			public const int nav_altro = 2131296997;
+			
+			public const int nav_amministrazione = 2131296998;
+			
+			public const int nav_borsellini = 2131296999;
+			
+			public const int nav_cambiamembro = 2131297000;
+			
+			public const int nav_contatti = 2131297001;
+			
+			public const int nav_convenzioni = 2131297002;
+			
+			public const int nav_documenti = 2131297003;
+			
+			public const int nav_faq = 2131297004;
+			
+			public const int nav_gallery = 2131297005;
+			
+			public const int nav_gettoni = 2131297006;
+			
+			public const int nav_istruttori = 2131297007;
+			
+			public const int nav_login = 2131297008;
+			
+			public const int nav_logout = 2131297009;
+			
+			public const int nav_loyalty = 2131297010;
+			
+			public const int nav_notifiche = 2131297011;
+			
+			public const int nav_orari = 2131297012;
+			
+			public const int nav_orari_corsi = 2131297013;
+			
+			public const int nav_pagaRate = 2131297014;
+			
+			public const int nav_pagaRateDot = 2131297015;
+			
+			public const int nav_prenotazioni = 2131297016;
+			
+			public const int nav_profilo = 2131297017;
+			
+			public const int nav_promozioni = 2131297018;
+			
+			public const int nav_reception = 2131297019;
+			
+			public const int nav_regali = 2131297020;
+			
+			public const int nav_regolamenti = 2131297021;
+			
+			public const int nav_sospensioni = 2131297022;
+			
+			public const int nestedScrollView = 2131297023;
+			
+			public const int nomeAbbonamentoText = 2131297024;
+			
+			public const int nomeTextView = 2131297025;
+			
+			public const int ologo1 = 2131297026;
+			
+			public const int ologo2 = 2131297027;
+			
+			public const int ologo3 = 2131297028;
+			
+			public const int ologo4 = 2131297029;
+			
+			public const int ologo5 = 2131297030;
+			
+			public const int ologo6 = 2131297031;
+			
+			public const int ologo7 = 2131297032;
+			
+			public const int Orario = 2131297033;
+			
+			public const int orario = 2131297034;
+			
+			public const int overflow = 2131297035;
+			
+			public const int password = 2131297036;
+			
+			public const int polizza_informazioni = 2131297037;
+			
+			public const int presenza_online_cloud = 2131297038;
+			
+			public const int presenzeId = 2131297039;
+			
+			public const int profilo = 2131297040;
+			
+			public const int Programma = 2131297041;
+			
+			public const int Reception = 2131297042;
+			
+			public const int regali_chosing = 2131297043;
+			
+			public const int remember_password = 2131297044;
+			
+			public const int sede = 2131297045;
+			
+			public const int sfida = 2131297046;
+			
+			public const int spinner1 = 2131297047;
+			
+			public const int spinnerCategoria = 2131297048;
+			
+			public const int spinnerServizi = 2131297049;
+			
+			public const int spinnerServizio = 2131297050;
+			
+			public const int texsstato = 2131297051;
+			
+			public const int text_cognome = 2131297052;
+			
+			public const int text_membro = 2131297053;
+			
+			public const int text_nome = 2131297054;
+			
+			public const int textView2 = 2131297055;
+			
+			public const int tv_iscritto = 2131297056;
+			
+			public const int tvDati = 2131297057;
+			
+			public const int txt_numero_iscritti = 2131297058;
+			
+			public const int txtdata = 2131297059;
+			
+			public const int txtistruttore = 2131297060;
+			
+			public const int txtnome = 2131297061;
+			
+			public const int txtNomeCognome = 2131297062;
+			
+			public const int txtorario = 2131297063;
+			
+			public const int txtPunti = 2131297064;
+			
+			public const int username = 2131297065;
+			
+			public const int utenteLabel = 2131297066;
+			
+			public const int utilizzaButton = 2131297067;
+			
+			public const int variableIndexLabel = 2131297068;
+			
+			public const int wv = 2131297069;
+			
 			static Id() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
 			
 			private Id() {
 			}
+		}
+		
+		public partial class Animation {
+			
+			public const int animation_enter = 2130772009;
+			
+			public const int animation_leave = 2130772010;
+			
+			public const int back_in = 2130772011;
+			
+			public const int back_out = 2130772012;
+			
+			public const int FadeIn = 2130772013;
+			
+			public const int FadeOut = 2130772014;
+			
+			public const int pull_down_in = 2130772015;
+			
+			public const int pull_down_out = 2130772016;
+			
+			public const int pull_up_in = 2130772017;
+			
+			public const int pull_up_out = 2130772018;
+			
+			public const int push_left_in = 2130772019;
+			
+			public const int push_left_out = 2130772020;
+			
+			public const int push_right_in = 2130772021;
+			
+			public const int push_right_out = 2130772022;
+			
+			public const int slide_in_right = 2130772023;
+			
+			public const int Slide_Left_Fade_In = 2130772024;
+			
+			public const int Slide_Left_Out = 2130772025;
+			
+			public const int Slide_Out_Left = 2130772026;
+			
+			public const int slide_out_left = 2130772027;
+			
+			public const int slide_out_right = 2130772028;
+			
+			public const int Slide_Right_Fade_In = 2130772029;
+			
+			public const int SlideInBack = 2130772030;
+			
+			public const int SlideOutBack = 2130772031;
+			
+		}
+		
+		public partial class Color {
+			
+			public const int Arancio = 2131099648;
+			
+			public const int colorNoPrenotazione = 2131099649;
+			
+			public const int colorPrenotato = 2131099650;
+			
+			public const int colorPrenotazione = 2131099651;
+			
+			public const int colorPrenotazioneInAttesa = 2131099652;
+			
+			public const int Red = 2131099653;
+			
+		}
+		
+		public partial class Drawable {
+			
+			public const int calendarabbon = 2131231037;
+			
+			public const int calendario_abbonamento = 2131231038;
+			
+			public const int calendario_combinato = 2131231039;
+			
+			public const int calendario_lista_singola = 2131231040;
+			
+			public const int calendario_pren_singola = 2131231041;
+			
+			public const int calendario_sospeso = 2131231042;
+			
+			public const int calendarsospe = 2131231043;
+			
+			public const int ELRAZO_LOGO2017570 = 2131231044;
+			
+			public const int navheader_contatti = 2131231045;
+			
+			public const int nuovologotondo = 2131231046;
+			
+			public const int rounded_border_background_white_border = 2131231047;
+			
+			public const int rounded_border_background_white_border_full = 2131231048;
+			
+			public const int rounded_border_background_white_border_waiting_list = 2131231049;
+			
+			public const int selector_task_disabled = 2131231050;
+			
+			public const int top = 2131231051;
+			
+		}
+		
+		public partial class Layout {
+			
+			public const int AbbonamentoSpinner = 2131493028;
+			
+			public const int activity_abbonamenti_sospesi = 2131493029;
+			
+			public const int activity_acquisti_web = 2131493030;
+			
+			public const int activity_altro_menu = 2131493031;
+			
+			public const int activity_card_list = 2131493032;
+			
+			public const int activity_checkpw = 2131493033;
+			
+			public const int activity_corsi = 2131493034;
+			
+			public const int activity_dettaglio_iscritti = 2131493035;
+			
+			public const int activity_iscritti = 2131493036;
+			
+			public const int activity_legenda_borsellini = 2131493037;
+			
+			public const int activity_legenda_iscritti = 2131493038;
+			
+			public const int activity_listabasic = 2131493039;
+			
+			public const int activity_news_base = 2131493040;
+			
+			public const int activity_news_detail = 2131493041;
+			
+			public const int activity_promozioni_menu = 2131493042;
+			
+			public const int activity_storico_prenotazioni = 2131493043;
+			
+			public const int ActivityLegenda2 = 2131493044;
+			
+			public const int ActivityNuovaPrenotazione = 2131493045;
+			
+			public const int ActivityOrari = 2131493046;
+			
+			public const int amministrazione_menu = 2131493047;
+			
+			public const int BustaPrezzoLayout = 2131493048;
+			
+			public const int cardview_servizi = 2131493049;
+			
+			public const int ConvenzioniLayout = 2131493050;
+			
+			public const int corsimenu_activity = 2131493051;
+			
+			public const int fragment_sospensioneabbonamento = 2131493052;
+			
+			public const int gettoniitem = 2131493053;
+			
+			public const int iscritto_item = 2131493054;
+			
+			public const int item_abbonamento = 2131493055;
+			
+			public const int item_borselllino = 2131493056;
+			
+			public const int item_card_new = 2131493057;
+			
+			public const int item_iscritto = 2131493058;
+			
+			public const int item_loyalty = 2131493059;
+			
+			public const int item_news = 2131493060;
+			
+			public const int item_news_notifiche = 2131493061;
+			
+			public const int item_prenotazione_attiva = 2131493062;
+			
+			public const int item_prenotazione_passata = 2131493063;
+			
+			public const int lista_clienti_activity = 2131493064;
+			
+			public const int listview_prenotazioni = 2131493065;
+			
+			public const int listview_provinciali = 2131493066;
+			
+			public const int login_activity = 2131493067;
+			
+			public const int login_layout = 2131493068;
+			
+			public const int membri_activity = 2131493069;
+			
+			public const int membri_cardview = 2131493070;
+			
+			public const int prenotazioni_fragment = 2131493071;
+			
+			public const int RataListItem = 2131493072;
+			
+			public const int RegaliLayout = 2131493073;
+			
+			public const int SospensioneAbbonamentoLayout = 2131493074;
+			
+		}
+		
+		public partial class Menu {
+			
+			public const int actionbar3 = 2131623942;
+			
+			public const int area_clienti_menu = 2131623943;
+			
+			public const int informazioni = 2131623944;
+			
+			public const int LegendaMenu = 2131623945;
+			
+			public const int menu_refresh = 2131623946;
+			
+			public const int NotificheMenu = 2131623947;
+			
+			public const int prenotazioni = 2131623948;
+			
+			public const int rataDaPagareMenu = 2131623949;
+			
 		}
 	}
 }

@@ -1,6 +1,5 @@
 #pragma warning disable 1591
 namespace ElraZo.Droid {
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "13.2.0.93")]
     public partial class Resource {
         public partial class Color {
             static Color() {

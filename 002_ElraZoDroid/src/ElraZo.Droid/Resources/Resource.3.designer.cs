@@ -10,7 +10,7 @@ namespace ElraZo.Droid {
             }
         }
         
-        public class Drawable {
+        public partial class Drawable {
             
             public const int abbonamento = 2131230754;
             

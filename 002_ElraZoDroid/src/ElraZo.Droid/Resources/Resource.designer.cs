@@ -14,7 +14,7 @@ namespace ElraZo.Droid
             }
         }
 
-        public class Boolean
+        public partial class Boolean
         {
             public const int abc_action_bar_embed_tabs = 2131034112;
 

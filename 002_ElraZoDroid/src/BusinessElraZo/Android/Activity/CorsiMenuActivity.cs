@@ -6,7 +6,6 @@ using Android.Widget;
 using System;
 using AndroidX.AppCompat.App;
 using Square.Picasso;
-using Elrazo;
 using Intent = Android.Content.Intent;
 using AlertDialog = AndroidX.AppCompat.App.AlertDialog;
 using Environment = Android.OS.Environment;

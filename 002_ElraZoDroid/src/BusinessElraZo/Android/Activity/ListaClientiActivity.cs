@@ -6,7 +6,6 @@ using Android.OS;
 using Android.Views;
 using Android.Widget;
 using AndroidX.AppCompat.Widget;
-using Elrazo;
 using System;
 using System.Collections.Generic;
 using Intent = Android.Content.Intent;

@@ -7,7 +7,6 @@ using Android.Widget;
 using System;
 using AndroidX.AppCompat.App;
 using Square.Picasso;
-using Elrazo;
 using Android.Preferences;
 using Android.Provider;
 using Android.OS;

@@ -15,6 +15,11 @@ namespace MaterialCalendarLibrary
 		{
 		}
 
+		protected override bool IsInstanceOfView(Java.Lang.Object p0)
+		{
+			return false;
+		}
+
 		protected override Type ThresholdType {
 			get { return typeof(CalendarPagerAdapterInvoker); }
 		}

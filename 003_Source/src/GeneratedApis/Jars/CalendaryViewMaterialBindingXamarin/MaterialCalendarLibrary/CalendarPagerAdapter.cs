@@ -187,6 +187,9 @@ namespace MaterialCalendarLibrary {
 				} finally {
 				}
 			}
+			[Register ("setShowOtherDates", "(I)V", "GetSetShowOtherDates_IHandler")]
+			set {
+			}
 		}
 
 		static Delegate cb_getWeekDayTextAppearance;

@@ -1,0 +1,52 @@
+// Stand-in of Firebase.Iid and Firebase.Messaging (Xamarin.Firebase.Iid, Xamarin.Firebase.Messaging): a device token and the topics subscribed.
+using System.Collections.Generic;
+using Android.Runtime;
+
+namespace Firebase.Iid
+{
+    [Register("com/google/firebase/iid/FirebaseInstanceId", DoNotGenerateAcw = true)]
+    public class FirebaseInstanceId : Java.Lang.Object
+    {
+        FirebaseInstanceId()
+        {
+        }
+
+        public static FirebaseInstanceId Instance { get; } = new FirebaseInstanceId();
+
+        // This device's registration token; settable as a device setting.
+        public string Token { get; set; } = "standin-device-token";
+    }
+}
+
+namespace Firebase.Messaging
+{
+    [Register("com/google/firebase/messaging/FirebaseMessaging", DoNotGenerateAcw = true)]
+    public class FirebaseMessaging : Java.Lang.Object
+    {
+        readonly List<string> topics = new List<string>();
+
+        FirebaseMessaging()
+        {
+        }
+
+        public static FirebaseMessaging Instance { get; } = new FirebaseMessaging();
+
+        internal IList<string> Topics
+        {
+            get { return topics.AsReadOnly(); }
+        }
+
+        // The real call returns a Task; nothing waits on it here.
+        public Java.Lang.Object SubscribeToTopic(string topic)
+        {
+            lock (topics)
+            {
+                if (!topics.Contains(topic))
+                {
+                    topics.Add(topic);
+                }
+            }
+            return new Java.Lang.Object();
+        }
+    }
+}
