@@ -23,10 +23,12 @@ namespace ElraZo.Start
             Config.REMEMBER_PSW_LINK = baseUrl + "/portal/LostPassword.aspx";
             Config.PRESENZA_ONLINE_CLOUD_LINK = baseUrl + "/presenze/";
             Config.PRESENZE_ONLINE_URL = baseUrl + "/presenze/";
+            Config.VIDEO_URL = baseUrl + "/camera/snapshot.jpg";
         }
 
         public static void Main(string[] args)
         {
+            Android.Device.Reset(); // the device first: its clock (Italian time) is the one the server's data are laid out on
             var server = ServerReplacement.Start(args.Length > 0 ? int.Parse(args[0]) : 0, out var baseUrl);
             PuntaConfig(baseUrl);
             Console.WriteLine("Server: " + baseUrl);

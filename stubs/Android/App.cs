@@ -294,4 +294,61 @@ namespace Android.App
         {
         }
     }
+
+    // What NotificationCompat.Builder built: the device lists it and `notification open <n>` taps it.
+    public class Notification : Java.Lang.Object
+    {
+        internal int Id;
+        internal string ChannelId, Title, Text;
+        internal bool AutoCancel;
+        internal PendingIntent ContentIntent;
+    }
+
+    [Flags]
+    public enum PendingIntentFlags
+    {
+        OneShot = 1073741824,
+        CancelCurrent = 268435456,
+        UpdateCurrent = 134217728,
+        Immutable = 67108864,
+    }
+
+    public sealed class PendingIntent : Java.Lang.Object
+    {
+        readonly Intent intent;
+
+        PendingIntent(Intent intent)
+        {
+            this.intent = intent;
+        }
+
+        public static PendingIntent GetActivity(Context context, int requestCode, Intent intent, PendingIntentFlags flags)
+        {
+            return new PendingIntent(intent);
+        }
+
+        // Starts the intent's activity, as a tap on the notification does.
+        public void Send()
+        {
+            Device.Launch(null, intent, -1);
+        }
+    }
+
+    public class Service : Context
+    {
+    }
+
+    [AttributeUsage(AttributeTargets.Class, AllowMultiple = false)]
+    public sealed class ServiceAttribute : Attribute
+    {
+        public bool Exported { get; set; }
+    }
+
+    [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
+    public sealed class IntentFilterAttribute : Attribute
+    {
+        public IntentFilterAttribute(string[] actions)
+        {
+        }
+    }
 }

@@ -65,7 +65,7 @@ namespace Android.Webkit
 
         internal string Data { get; private set; }
 
-        internal readonly List<string> Scripts = new List<string>();
+        public readonly List<string> Scripts = new List<string>();
 
         public void SetWebViewClient(WebViewClient client)
         {

@@ -15,7 +15,7 @@
 //   REMEMBER_PSW_LINK                      = B + "/portal/LostPassword.aspx"
 //   PRESENZA_ONLINE_CLOUD_LINK             = B + "/presenze/"
 //   PRESENZE_ONLINE_URL                    = B + "/presenze/"
-//   camera snapshot (hard-coded in Service.GetVideo) = B + "/camera/snapshot.jpg"
+//   VIDEO_URL (the camera snapshot)        = B + "/camera/snapshot.jpg"
 using System.Globalization;
 using System.Security.Cryptography;
 using System.Text;

@@ -20,6 +20,33 @@ namespace ElraZo.Tests
             Config.utente = Config.utenteCorrente = Config.utenteReceptionist = null;
         }
 
+        // The app as the device starts it: the launcher activity (Home), idle, the server's update offer declined.
+        protected string Avvia()
+        {
+            Android.Device.Reset();
+            Android.Device.Launch(typeof(ElraZo.Droid.MainActivity).Assembly);
+            return Do("dialog NO");
+        }
+
+        // Logs in from the drawer as a user does; returns the screen after the login.
+        protected string Accedi(string username, string password)
+        {
+            Do("menu nav_login");
+            Do("type username " + username);
+            Do("type password " + password);
+            return Do("tap accedi");
+        }
+
+        // Closes every dialog on the screen, as back does on a device.
+        protected static string ChiudiDialoghi()
+        {
+            while (Android.Device.Dialogs.Count > 0)
+                Do("back");
+            return Android.Device.Screen();
+        }
+
+        protected static string Do(string command) => Android.Device.Do(command);
+
         public virtual void Dispose() => Server.StopAsync().Wait();
     }
 }

@@ -28,7 +28,7 @@ namespace ElraZo.Droid
             sito = FindViewById<TextView>(Resource.Id.sito);
             via = FindViewById<TextView>(Resource.Id.via);
 
-            // i contatti del centro sono nelle risorse (values/strings.xml)
+            // i contatti del centro sono nelle risorse (values/contenuti.xml)
             telefono.Text = GetString(Resource.String.numero_telefono);
             email.Text = GetString(Resource.String.email);
             sito.Text = GetString(Resource.String.sito);

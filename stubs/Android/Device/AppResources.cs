@@ -61,7 +61,8 @@ namespace Android
                     {
                         strings[name] = Unescape(e.Value);
                     }
-                    else if (e.Name == "color" && Id("Color", name) is int id && TryColor(e.Value.Trim(), out int argb))
+                    else if (e.Name == "color" && Id("Color", name) is int id && e.Value.Trim() is string hex && hex.StartsWith("#")
+                        && int.TryParse((hex.Length == 7 ? "FF" : "") + hex.Substring(1), System.Globalization.NumberStyles.HexNumber, null, out int argb))
                     {
                         lock (AndroidX.Core.Content.ContextCompat.Colors)
                         {
@@ -81,25 +82,6 @@ namespace Android
         }
 
         internal static string Package { get; private set; }
-
-        static bool TryColor(string text, out int argb)
-        {
-            argb = 0;
-            if (!text.StartsWith("#"))
-            {
-                return false;
-            }
-            text = text.Substring(1);
-            if (text.Length == 3 || text.Length == 4)
-            {
-                text = string.Concat(text.Select(c => new string(c, 2)));
-            }
-            if (text.Length == 6)
-            {
-                text = "FF" + text;
-            }
-            return int.TryParse(text, System.Globalization.NumberStyles.HexNumber, null, out argb);
-        }
 
         static string Unescape(string text)
         {

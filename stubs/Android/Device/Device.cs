@@ -1,13 +1,11 @@
 // Stand-in of the Android device: its public face (settings, records, starting the app, commands) and the activity stack.
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using Android.App;
 using Android.Content;
 using Android.Views;
-using Android.Widget;
 using AndroidX.AppCompat.App;
 using AndroidX.Fragment.App;
 using AndroidX.RecyclerView.Widget;
@@ -26,6 +24,9 @@ namespace Android
 
         static Device()
         {
+            // The phone's clock is on Italian time (the app's calendar code counts on a zone east of UTC).
+            Environment.SetEnvironmentVariable("TZ", "Europe/Rome");
+            TimeZoneInfo.ClearCachedData();
             Google.Android.Material.Snackbar.Snackbar.Shown += (s, e) => Record("snackbar \"" + ((Google.Android.Material.Snackbar.Snackbar)s).Text + "\"", Snackbars, ((Google.Android.Material.Snackbar.Snackbar)s).Text);
         }
 
@@ -56,6 +57,9 @@ namespace Android
 
         public static List<Exception> Errors { get; } = new List<Exception>();
 
+        // Notifications the app posted and the user has not opened (`notification open <n>`).
+        public static List<Notification> Notified { get; } = new List<Notification>();
+
         public static AlertDialog LastDialog { get; private set; }
 
         public static IReadOnlyList<Dialog> Dialogs
@@ -66,11 +70,6 @@ namespace Android
         public static Activity Current
         {
             get { return Loop.Invoke(() => stack.LastOrDefault()); }
-        }
-
-        public static IReadOnlyList<Activity> Activities
-        {
-            get { return Loop.Invoke(() => stack.ToList()); }
         }
 
         public static IDictionary<string, string> Preferences
@@ -114,6 +113,7 @@ namespace Android
             OpenedOutside.Clear();
             Snackbars.Clear();
             Errors.Clear();
+            Notified.Clear();
             news.Clear();
             LastDialog = null;
             Online = Notifications = Permissions = true;
@@ -159,7 +159,7 @@ namespace Android
         {
             if (intent.Component != null && typeof(Activity).IsAssignableFrom(intent.Component) && !intent.Component.IsAbstract)
             {
-                starts.Enqueue((intent.Component, intent, from as Activity ?? (from as FragmentActivity), requestCode));
+                starts.Enqueue((intent.Component, intent, from as Activity, requestCode));
                 Loop.Post(Settle);
             }
             else
@@ -209,7 +209,10 @@ namespace Android
                     activity.RequestCode = start.Code;
                     stack.Add(activity);
                     Safely(() => activity.OnCreate(null));
-                    Resume(activity);
+                    if (!activity.IsFinishing)
+                    {
+                        Resume(activity);
+                    }
                 }
             }
             Activity top = stack.LastOrDefault();
@@ -279,6 +282,13 @@ namespace Android
             Record("? " + text, null, null);
         }
 
+        internal static void Posted(Notification notification)
+        {
+            Notified.RemoveAll(n => n.Id == notification.Id);
+            Record("notification " + Notified.Count + " on " + notification.ChannelId + ": " + Quote(notification.Title) + " " + Quote(notification.Text), null, null);
+            Notified.Add(notification);
+        }
+
         static void Record(string line, List<string> list, string value)
         {
             lock (news)
@@ -322,7 +332,7 @@ namespace Android
                     list.AddView(holder.ItemView);
                 }
             }
-            else if (view is Spinner spinner && spinner.SelectedItemPosition != spinner.Reported && spinner.SelectedItemPosition < spinner.Count)
+            else if (view is Widget.Spinner spinner && spinner.SelectedItemPosition != spinner.Reported && spinner.SelectedItemPosition < spinner.Count)
             {
                 spinner.Reported = spinner.SelectedItemPosition;
                 if (spinner.Reported >= 0)
@@ -407,244 +417,6 @@ namespace Android
         {
             return ((activity as FragmentActivity)?.SupportFragmentManager.Fragments ?? new List<AndroidX.Fragment.App.Fragment>())
                 .Where(f => f.View != null && Shown(activity).Contains(f.View));
-        }
-
-        public static string Do(string command)
-        {
-            Execute(command);
-            return Screen();
-        }
-
-        public static void RunConsole(TextReader input, TextWriter output)
-        {
-            output.WriteLine(Screen());
-            string line;
-            while ((line = input.ReadLine()) != null)
-            {
-                line = line.Trim();
-                if (line.Length == 0 || line.StartsWith("#"))
-                {
-                    continue;
-                }
-                if (line == "quit" || line == "exit")
-                {
-                    break;
-                }
-                output.WriteLine("> " + line);
-                try
-                {
-                    Execute(line);
-                }
-                catch (ArgumentException e)
-                {
-                    output.WriteLine("? " + e.Message);
-                }
-                output.WriteLine(Screen());
-                output.Flush();
-            }
-        }
-
-        // Runs one command on the UI thread, then waits until the app is idle. A command that cannot be done throws ArgumentException.
-        static void Execute(string command)
-        {
-            string[] words = command.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
-            string verb = words.Length > 0 ? words[0].ToLowerInvariant() : "";
-            string Rest(int from) => string.Join(" ", words.Skip(from));
-            if (verb == "screen")
-            {
-                return;
-            }
-            if (verb == "set" && words.Length >= 2)
-            {
-                bool on = words.Length < 3 || words[2] == "on";
-                switch (words[1])
-                {
-                    case "offline": Online = false; return;
-                    case "online": Online = true; return;
-                    case "notifications": Notifications = on; return;
-                    case "permissions": Permissions = on; return;
-                }
-            }
-            if (verb == "wait" && words.Length == 2 && int.TryParse(words[1], out int millis))
-            {
-                // Real time passes (for screens that poll on a timer, such as the camera).
-                System.Threading.Thread.Sleep(millis);
-                return;
-            }
-            if (verb == "start" && words.Length == 2)
-            {
-                Type type = AppResources.App?.GetTypes().FirstOrDefault(t => typeof(Activity).IsAssignableFrom(t) && (t.Name == words[1] || t.FullName == words[1]))
-                    ?? throw new ArgumentException("no activity " + words[1]);
-                Start(type);
-                return;
-            }
-            if (words.Length == 0 || (words.Length < 2 && verb != "back"))
-            {
-                throw new ArgumentException("commands: tap <id> [<row> [<id>]], type <id> <text>, menu <item>, date <id> <yyyy-MM-dd>, month <id> <yyyy-MM>, page <id> <n>, search <id> <text>, select <id> <n>, dialog <button>|item <n>, back, screen, wait <ms>, start <Activity>, set offline|online|notifications on|off|permissions on|off, quit");
-            }
-            Loop.Invoke(() =>
-            {
-                Activity top = stack.LastOrDefault() ?? throw new ArgumentException("no activity on the screen");
-                switch (verb)
-                {
-                    case "tap":
-                        View target = Find(top, words[1]);
-                        if (words.Length > 2)
-                        {
-                            View row = Row(target, words[2]);
-                            target = words.Length > 3 ? Shown(row).FirstOrDefault(v => Named(v, words[3])) ?? throw new ArgumentException("no " + words[3] + " in row " + words[2]) : row;
-                        }
-                        Tap(target);
-                        break;
-                    case "type":
-                        EditText field = Find(top, words[1]) as EditText ?? throw new ArgumentException(words[1] + " is not a text field");
-                        field.Error = null;
-                        field.Text = Rest(2);
-                        break;
-                    case "search":
-                        (Find(top, words[1]) as AndroidX.AppCompat.Widget.SearchView ?? throw new ArgumentException(words[1] + " is not a search view")).SetQuery(Rest(2), true);
-                        break;
-                    case "select":
-                        Spinner spinner = Find(top, words[1]) as Spinner ?? throw new ArgumentException(words[1] + " is not a spinner");
-                        spinner.SetSelection(Index(words, 2, spinner.Count));
-                        break;
-                    case "page":
-                        ViewPager pager = Find(top, words[1]) as ViewPager ?? throw new ArgumentException(words[1] + " is not a pager");
-                        pager.CurrentItem = Index(words, 2, pager.Adapter?.Count ?? 0);
-                        break;
-                    case "date":
-                    case "month":
-                        View calendar = Find(top, words[1]);
-                        if (!IsCalendar(calendar))
-                        {
-                            throw new ArgumentException(words[1] + " is not a calendar");
-                        }
-                        if (words.Length < 3 || !DateTime.TryParseExact(words[2], verb == "date" ? "yyyy-MM-dd" : "yyyy-MM", null, System.Globalization.DateTimeStyles.None, out DateTime day))
-                        {
-                            throw new ArgumentException(verb == "date" ? "date <id> <yyyy-MM-dd>" : "month <id> <yyyy-MM>");
-                        }
-                        dynamic calendarDay = Activator.CreateInstance(calendar.GetType().Assembly.GetType("MaterialCalendarLibrary.CalendarDay"), day.Year, day.Month - 1, day.Day);
-                        if (verb == "date")
-                        {
-                            ((dynamic)calendar).SetSelectedDate(calendarDay);
-                        }
-                        else
-                        {
-                            ((dynamic)calendar).SetCurrentDate(calendarDay);
-                        }
-                        break;
-                    case "menu":
-                        Menu(top, words[1]);
-                        break;
-                    case "dialog":
-                        Dialog shown = dialogs.LastOrDefault(d => d.IsShowing && d.Context == top);
-                        AlertDialog alert = shown as AlertDialog ?? throw new ArgumentException("no alert dialog open");
-                        if (words[1] == "item" && words.Length == 3)
-                        {
-                            alert.PressItem(Index(words, 2, alert.Items.Count));
-                        }
-                        else if (!alert.PressButton(Rest(1)))
-                        {
-                            throw new ArgumentException("no button " + Rest(1) + " on dialog \"" + alert.Title + "\"");
-                        }
-                        break;
-                    case "back":
-                        Dialog open = dialogs.LastOrDefault(d => d.IsShowing && d.Context == top);
-                        if (open != null)
-                        {
-                            open.Dismiss();
-                        }
-                        else
-                        {
-                            top.OnBackPressed();
-                        }
-                        break;
-                    default:
-                        throw new ArgumentException("unknown command " + verb);
-                }
-                return 0;
-            });
-        }
-
-        static int Index(string[] words, int at, int count)
-        {
-            if (words.Length <= at || !int.TryParse(words[at], out int n) || n < 0 || n >= count)
-            {
-                throw new ArgumentException("give a number from 0 to " + (count - 1));
-            }
-            return n;
-        }
-
-        // A tap goes to the view, or to the nearest parent that handles clicks (as a touch does).
-        static void Tap(View view)
-        {
-            View target = view;
-            while (target != null && !target.Clickable)
-            {
-                target = target.Parent;
-            }
-            if (target == null)
-            {
-                throw new ArgumentException((NameOf(view) ?? Label(view)) + " does not respond to taps");
-            }
-            if (!target.Enabled)
-            {
-                throw new ArgumentException((NameOf(target) ?? Label(target)) + " is disabled");
-            }
-            target.PerformClick();
-        }
-
-        static View Row(View list, string number)
-        {
-            if (!(list is RecyclerView rows))
-            {
-                throw new ArgumentException((NameOf(list) ?? Label(list)) + " is not a list");
-            }
-            List<View> shown = Enumerable.Range(0, rows.ChildCount).Select(rows.GetChildAt).Where(v => v.Visibility == ViewStates.Visible).ToList();
-            return shown[Index(new[] { number }, 0, shown.Count)];
-        }
-
-        // An item of the options menu ("home" is the up button), else of a drawer's menu on the screen.
-        static void Menu(Activity top, string name)
-        {
-            if (dialogs.Any(d => d.IsShowing && d.Context == top))
-            {
-                throw new ArgumentException("a dialog is open: use dialog <button>, dialog item <n> or back");
-            }
-            if (name == "home")
-            {
-                Select(top, new MenuItem(Android.Resource.Id.Home, "up"));
-                return;
-            }
-            MenuItem item = OptionsMenu(top).Items.FirstOrDefault(i => i.IsVisible && MenuNamed(i, name));
-            if (item != null)
-            {
-                Select(top, item);
-                return;
-            }
-            foreach (var drawer in Shown(top).OfType<Google.Android.Material.Navigation.NavigationView>())
-            {
-                item = ((Menu)drawer.Menu).Items.FirstOrDefault(i => i.IsVisible && MenuNamed(i, name));
-                if (item != null)
-                {
-                    drawer.SelectItem(item);
-                    return;
-                }
-            }
-            throw new ArgumentException("no menu item " + name);
-        }
-
-        static void Select(Activity top, MenuItem item)
-        {
-            if (!top.OnOptionsItemSelected(item))
-            {
-                ShownFragments(top).Any(f => f.HasOptionsMenu && f.OnOptionsItemSelected(item));
-            }
-        }
-
-        static bool MenuNamed(MenuItem item, string name)
-        {
-            return item.Name == name || AppResources.Name("Id", item.ItemId) == name || string.Equals(item.Title, name, StringComparison.OrdinalIgnoreCase);
         }
     }
 }

@@ -131,7 +131,7 @@ namespace Android
                 {
                     while (items.Count == 0 || items[0].Due > Now)
                     {
-                        Monitor.Wait(gate, items.Count == 0 ? Timeout.Infinite : (int)Math.Min(items[0].Due - Now, 1000));
+                        Monitor.Wait(gate, items.Count == 0 ? Timeout.Infinite : (int)Math.Clamp(items[0].Due - Now, 1, 1000));
                     }
                     next = items[0];
                     items.RemoveAt(0);

@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
-using System.Text;
 using Android.App;
 using Android.Views;
 using Android.Webkit;
@@ -165,7 +164,7 @@ namespace Android
             }
         }
 
-        static List<View> Kids(ViewGroup group)
+        static List<View> Kids(this ViewGroup group)
         {
             return Enumerable.Range(0, group.ChildCount).Select(group.GetChildAt).ToList();
         }
@@ -186,7 +185,7 @@ namespace Android
                     state = Image(image.Source);
                     break;
                 case Spinner spinner:
-                    List<string> items = Enumerable.Range(0, spinner.Count).Select(i => Texts(spinner.Adapter.GetDropDownView(i, null, spinner))).ToList();
+                    List<string> items = Enumerable.Range(0, spinner.Count).Select(i => string.Join(" ", Shown(spinner.Adapter.GetDropDownView(i, null, spinner)).OfType<TextView>().Select(t => Quote(t.Text)))).ToList();
                     state = (spinner.SelectedItemPosition >= 0 && spinner.SelectedItemPosition < items.Count ? "selected " + spinner.SelectedItemPosition + " " + items[spinner.SelectedItemPosition] : "no selection")
                         + " (" + string.Join(" | ", items.Select((t, i) => i + " " + t)) + ")";
                     break;
@@ -197,7 +196,7 @@ namespace Android
                     state = "page " + pager.CurrentItem + " of " + pager.Adapter.Count + ": " + string.Join(" | ", Enumerable.Range(0, pager.Adapter.Count).Select(i => (i == pager.CurrentItem ? "*" : "") + (pager.Adapter.GetPageTitleFormatted(i)?.ToString() ?? i.ToString())));
                     break;
                 case WebView web when web.Url != null || web.Data != null:
-                    state = web.Data != null ? "html " + Quote(Android.Text.Html.FromHtml(web.Data).ToString()) : "url " + web.Url + (web.Status == 0 ? "" : " (" + web.Status + ")") + (web.PageTitle == null ? "" : " " + Quote(web.PageTitle));
+                    state = web.Data != null ? "html " + Quote(Android.Text.Html.FromHtml(System.Text.RegularExpressions.Regex.Replace(web.Data, "<(style|script).*?</\\1>", "", System.Text.RegularExpressions.RegexOptions.Singleline)).ToString()) : "url " + web.Url + (web.Status == 0 ? "" : " (" + web.Status + ")") + (web.PageTitle == null ? "" : " " + Quote(web.PageTitle));
                     state += web.Scripts.Count == 0 ? "" : " scripts " + web.Scripts.Count;
                     break;
                 case ViewGroup when IsCalendar(view):
@@ -270,25 +269,6 @@ namespace Android
             return int.TryParse(text, out int id) && AppResources.Name("Drawable", id) is string drawable ? "@drawable/" + drawable : text;
         }
 
-        static string Texts(View view)
-        {
-            List<string> texts = new List<string>();
-            Collect(view, texts);
-            return string.Join(" ", texts);
-        }
-
-        static void Collect(View view, List<string> texts)
-        {
-            if (view is TextView text)
-            {
-                texts.Add(Quote(text.Text));
-            }
-            if (view is ViewGroup group)
-            {
-                Kids(group).ForEach(v => Collect(v, texts));
-            }
-        }
-
         static string MenuLabel(MenuItem item)
         {
             return (item.Name ?? AppResources.Name("Id", item.ItemId) ?? item.ItemId.ToString()) + " " + Quote(item.Title);
@@ -303,11 +283,6 @@ namespace Android
         internal static string NameOf(View view)
         {
             return view.Name ?? (view.Id != 0 ? AppResources.Name("Id", view.Id) : null);
-        }
-
-        static string Label(View view)
-        {
-            return "[" + view.GetType().Name + "] " + State(view);
         }
 
         static bool Named(View view, string name)
@@ -363,12 +338,12 @@ namespace Android
             Dialog dialog = dialogs.LastOrDefault(d => d.IsShowing && d.Context == top);
             if (dialog != null && dialog.Content == null)
             {
-                throw new ArgumentException("a dialog is open: use dialog <button>, dialog item <n> or back");
+                throw Fail("a dialog is open: use dialog <button>, dialog item <n> or back");
             }
             List<View> shown = dialog != null ? Shown(dialog.Content) : Shown(top);
             return shown.FirstOrDefault(v => Named(v, name))
                 ?? shown.FirstOrDefault(v => v is TextView t && string.Equals(t.Text, name, StringComparison.OrdinalIgnoreCase))
-                ?? throw new ArgumentException("no view " + name + " on the screen");
+                ?? throw Fail("no view " + name + " on the screen");
         }
     }
 }

@@ -25,6 +25,63 @@ namespace AndroidX.Core.App
         {
             return Enabled;
         }
+
+        // Shown on the device unless the user turned the app's notifications off; one with the same id is replaced.
+        public void Notify(int id, Android.App.Notification notification)
+        {
+            if (Enabled)
+            {
+                notification.Id = id;
+                Android.Device.Posted(notification);
+            }
+        }
+    }
+
+    public class NotificationCompat : Java.Lang.Object
+    {
+        public class Builder : Java.Lang.Object
+        {
+            readonly Android.App.Notification notification = new Android.App.Notification();
+
+            public Builder(Context context, string channelId)
+            {
+                notification.ChannelId = channelId;
+            }
+
+            public Builder SetSmallIcon(int icon)
+            {
+                return this;
+            }
+
+            public Builder SetContentTitle(string title)
+            {
+                notification.Title = title;
+                return this;
+            }
+
+            public Builder SetContentText(string text)
+            {
+                notification.Text = text;
+                return this;
+            }
+
+            public Builder SetAutoCancel(bool autoCancel)
+            {
+                notification.AutoCancel = autoCancel;
+                return this;
+            }
+
+            public Builder SetContentIntent(Android.App.PendingIntent intent)
+            {
+                notification.ContentIntent = intent;
+                return this;
+            }
+
+            public Android.App.Notification Build()
+            {
+                return notification;
+            }
+        }
     }
 }
 

@@ -49,4 +49,43 @@ namespace Firebase.Messaging
             return new Java.Lang.Object();
         }
     }
+
+    // The app's messaging service: the device hands it a new token or a message (`push token <t>`, `push message <title>|<body>[|rate]`).
+    [Register("com/google/firebase/messaging/FirebaseMessagingService", DoNotGenerateAcw = true)]
+    public class FirebaseMessagingService : Android.App.Service
+    {
+        public virtual void OnNewToken(string token)
+        {
+        }
+
+        public virtual void OnMessageReceived(RemoteMessage message)
+        {
+        }
+    }
+
+    [Register("com/google/firebase/messaging/RemoteMessage", DoNotGenerateAcw = true)]
+    public sealed class RemoteMessage : Java.Lang.Object
+    {
+        readonly Notification notification;
+
+        internal RemoteMessage(string title, string body, IDictionary<string, string> data)
+        {
+            notification = new Notification { Title = title, Body = body };
+            Data = data;
+        }
+
+        public IDictionary<string, string> Data { get; }
+
+        public Notification GetNotification()
+        {
+            return notification;
+        }
+
+        public class Notification : Java.Lang.Object
+        {
+            public string Title { get; internal set; }
+
+            public string Body { get; internal set; }
+        }
+    }
 }

@@ -2028,7 +2028,7 @@ namespace ElraZo
 			{
 				using (var client = new HttpClient())
 				{
-					String url = string.Format("http://203.0.113.10:81/snapshot.cgi?user=<USER>&pwd=<PASSWORD>");
+					String url = string.Format(Config.VIDEO_URL);
 
 					var response = await client.GetAsync(url);
 

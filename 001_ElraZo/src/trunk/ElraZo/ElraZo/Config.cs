@@ -148,6 +148,7 @@ namespace ElraZo
         public static string PRESENZE_ONLINE_URL = "http://www.attendance.example";
 
         public static string BASEURL_BACKEND = "";
+        public static string VIDEO_URL = "http://203.0.113.10:81/snapshot.cgi?user=<USER>&pwd=<PASSWORD>";
 
         public static bool alertRateShow = false;
 
