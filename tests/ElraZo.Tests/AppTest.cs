@@ -15,7 +15,7 @@ namespace ElraZo.Tests
         {
             Server = ServerReplacement.Start(0, out BaseUrl);
             Start.Program.PuntaConfig(BaseUrl);
-            Config.Login = false;
+            Config.Login = Config.alertRateShow = Config.CalendarPermission = Config.UTENTE_RECEPTIONIST = false;
             Config.APPTOKEN = Config.AUTHTOKEN = "";
             Config.utente = Config.utenteCorrente = Config.utenteReceptionist = null;
         }
