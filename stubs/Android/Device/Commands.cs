@@ -204,13 +204,13 @@ namespace Android
                     Type type = AppResources.App?.GetTypes().FirstOrDefault(t => typeof(Firebase.Messaging.FirebaseMessagingService).IsAssignableFrom(t)) ?? throw Fail("the app has no FirebaseMessagingService");
                     var service = (Firebase.Messaging.FirebaseMessagingService)Activator.CreateInstance(type);
                     service.PackageName = AppResources.Package;
-                    string[] parts = rest(2).Split('|');
                     if (arg == "token")
                     {
                         service.OnNewToken(Firebase.Iid.FirebaseInstanceId.Instance.Token = rest(2));
                     }
                     else
                     {
+                        string[] parts = rest(2).Split('|');
                         var data = new Dictionary<string, string>();
                         if (parts.ElementAtOrDefault(2) == "rate")
                         {
