@@ -13,6 +13,7 @@ namespace ElraZo.Tests
 
         protected AppTest()
         {
+            Android.Device.Reset(); // the device first: its clock (Italian time) is the one the server's data are laid out on
             Server = ServerReplacement.Start(0, out BaseUrl);
             Start.Program.PuntaConfig(BaseUrl);
             Config.Login = Config.alertRateShow = Config.CalendarPermission = Config.UTENTE_RECEPTIONIST = false;

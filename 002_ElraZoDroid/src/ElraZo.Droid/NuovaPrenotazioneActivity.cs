@@ -322,7 +322,7 @@ namespace ElraZo.Droid
 
             AndroidX.AppCompat.App.AlertDialog.Builder alert = new AndroidX.AppCompat.App.AlertDialog.Builder(this);
             alert.SetTitle(title);
-            alert.SetMessage(response?.Comment);
+            alert.SetMessage(response.Comment);
             alert.SetPositiveButton("OK", (senderAlert, args) =>
             {
                 if (response != null && response.Successful == true)
@@ -352,7 +352,7 @@ namespace ElraZo.Droid
             string title;
             Service.Response<string> response = await Service.MettiListaDiAttesa(corsiLista[e]);
             title = "";
-            string message = response?.Comment;
+            string message = response.Comment;
             if (string.IsNullOrEmpty(message) && response != null && response.Successful == true)
             {
                 message = "Sei stato aggiunto alla lista di attesa";
