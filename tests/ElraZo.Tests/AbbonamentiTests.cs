@@ -14,10 +14,7 @@ namespace ElraZo.Tests
         void Home(bool promemoria = false)
         {
             Config.alertRateShow = !promemoria;
-            if (Avvia().Contains("ElraZo Update"))
-            {
-                Do("dialog NO");
-            }
+            Avvia();
         }
 
         // Home as Mario, logged in.

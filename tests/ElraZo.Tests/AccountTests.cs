@@ -5,15 +5,6 @@ namespace ElraZo.Tests
     // Account, family, staff and push: GDPR renewal, recovery, switch member, administration, attendees, clients, notifications.
     public class AccountTests : AppTest
     {
-        // Logged in, the once-a-run overdue reminder already shown.
-        string Entra(string user, string password)
-        {
-            Config.alertRateShow = true;
-            Avvia();
-            Accedi(user, password);
-            return Do("dialog Ok");
-        }
-
         string Amministrazione()
         {
             Assert.Contains("nav_amministrazione", Entra("giulia.neri", "Giulia2024"));

@@ -46,6 +46,14 @@ namespace ElraZo.Tests
             return Android.Device.Screen();
         }
 
+        // Home, logged in, with the dialogs of start and login closed.
+        protected string Entra(string username = "mario.rossi", string password = "Mario2024")
+        {
+            Avvia();
+            Accedi(username, password);
+            return ChiudiDialoghi();
+        }
+
         protected static string Do(string command) => Android.Device.Do(command);
 
         public virtual void Dispose() => Server.StopAsync().Wait();

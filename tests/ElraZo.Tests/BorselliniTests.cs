@@ -8,16 +8,8 @@ namespace ElraZo.Tests
         // Home, logged in, with the dialogs of start and login closed; then a drawer item (or a Home tile).
         string Apri(string comando, string user = "mario.rossi", string pw = "Mario2024")
         {
-            Avvia();
-            Chiudi();
-            Accedi(user, pw);
-            Chiudi();
+            Entra(user, pw);
             return Do(comando);
-        }
-
-        static void Chiudi()
-        {
-            while (Android.Device.Dialogs.Count > 0) Do("back");
         }
 
         // a date the server holds (ISO or dd/MM/yyyy), as the it-IT device shows it

@@ -9,17 +9,10 @@ namespace ElraZo.Tests
     {
         static JsonNode Dati => ServerReplacement.Data;
 
-        // Home, past the app-update question if the server asks it.
-        string Home()
-        {
-            string s = Avvia();
-            return s.Contains("\"ElraZo Update\"") ? Do("dialog NO") : s;
-        }
-
         [Fact]
         public void OgniSezioneElencaISuoiArticoliEIlDettaglioMostraTitoloETesto()
         {
-            Home();
+            Avvia();
             Assert.Contains("== NewsActivity \"News\"", Do("tap nav_contatti"));
             string s = Do("tap lista 0");
             Assert.Contains("== NewsActivityDetail \"Nuovo corso di Yoga\"", s);
@@ -41,7 +34,7 @@ namespace ElraZo.Tests
         [Fact]
         public void NotificaEliminataRestaNascostaDopoLaRiapertura()
         {
-            Home();
+            Avvia();
             string s = Do("menu nav_notifiche");
             Assert.Contains("lista [RecyclerView] 3 rows", s);
             Assert.Contains("Rata in scadenza\\nRicordati di pagare", s);
@@ -60,7 +53,7 @@ namespace ElraZo.Tests
             var domenica = DateTime.Today.AddDays(7 - (int)DateTime.Today.DayOfWeek);
             var lezione = Dati["lessons"].AsArray().First(l => (int)l["svc"] == 14 && DateTime.Parse((string)l["start"]).Date == domenica);
             Dati["bookings"].AsArray().Add(new JsonObject { ["id"] = 99, ["user"] = 5002, ["lesson"] = (int)lezione["id"], ["created"] = DateTime.Now.ToString("s") });
-            Home();
+            Avvia();
             Assert.Contains("txtdata [TextView] \"" + domenica.ToString("D", new CultureInfo("it-IT")) + "\"", Do("menu nav_orari"));
             string s = Do("select spinnerServizio 2");
             Assert.Contains("listView [RecyclerView] 7 rows", s);
@@ -79,7 +72,7 @@ namespace ElraZo.Tests
         [Fact]
         public void ProgrammaAcquafitnessDalServer()
         {
-            Home();
+            Avvia();
             Do("tap nav_orari_corsi");
             string s = Do("tap Programma");
             int n = Dati["lessons"].AsArray().Count(l => (int)l["svc"] >= 20 && DateTime.Parse((string)l["start"]) > DateTime.Now);
@@ -92,7 +85,7 @@ namespace ElraZo.Tests
         public void OrariReceptionDalServer()
         {
             Dati["reception"]["Domenica"] = "09:00-13:00";
-            Home();
+            Avvia();
             string s = Do("menu nav_reception");
             Assert.Contains("ologo3 [TextView] \"08:30-12:30\\n15:00-20:30\"", s);
             Assert.Contains("ologo7 [TextView] \"09:00-13:00\"", s);
@@ -102,7 +95,7 @@ namespace ElraZo.Tests
         public void ContattiMostraIRecapitiEChiama()
         {
             Dati["sections"]["CONTATTI"] = true;
-            Home();
+            Avvia();
             Do("tap nav_altro");
             string s = Do("tap contatti");
             Assert.Contains("telefono [TextView] \"+39 02 1234 5678\"", s);
@@ -115,7 +108,7 @@ namespace ElraZo.Tests
         public void GalleriaMostraLeFotoEIlDettaglio()
         {
             Dati["sections"]["GALLERIA"] = true;
-            Home();
+            Avvia();
             Assert.Contains("gallery [RecyclerView] 8 rows", Do("tap nav_gallery"));
             Assert.Contains("detail_image [ImageView] @drawable/gallery_3", Do("tap gallery 2"));
             Assert.DoesNotContain("detail_image", Do("tap backimg"));
@@ -125,7 +118,7 @@ namespace ElraZo.Tests
         public async Task TelecameraMostraLeIstantanee()
         {
             int dim = (await new HttpClient().GetByteArrayAsync(Config.VIDEO_URL)).Length;
-            Home();
+            Avvia();
             Do("start VideoActivity");
             Assert.Contains("image [ImageView] bitmap " + dim + " bytes", Do("wait 300"));
         }

@@ -11,15 +11,8 @@ namespace ElraZo.Tests
         // Home → login → Prenotazioni, closing the dialogs on the way (login done, instalments).
         string Prenotazioni(string utente = "mario.rossi", string password = "Mario2024")
         {
-            Avvia();
-            Accedi(utente, password);
-            Chiudi();
+            Entra(utente, password);
             return Do("tap nav_prenotazioni");
-        }
-
-        static void Chiudi()
-        {
-            for (int i = 0; i < 4 && Android.Device.Dialogs.Count > 0; i++) Do("back");
         }
 
         // New booking: the first subscription (if asked), the service of the spinner, the day on the calendar.
@@ -133,7 +126,7 @@ namespace ElraZo.Tests
         {
             Prenotazioni();
             Do("tap sfida");
-            Chiudi();
+            ChiudiDialoghi();
             string s = Do("menu Legenda");
             Assert.Contains("== LegendaActivity \"Legenda\" ==", s);
             Assert.Contains("Lezione in lista di attesa", s);
