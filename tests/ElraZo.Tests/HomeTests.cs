@@ -42,11 +42,11 @@ namespace ElraZo.Tests
         }
 
         [Fact]
-        public void LoginWithTheServerDownShowsTheConnectionMessage()
+        public async Task LoginWithTheServerDownShowsTheConnectionMessage()
         {
             Avvia();
             Do("menu nav_login");
-            Server.StopAsync().Wait();
+            await Server.StopAsync();
             Do("type username mario.rossi");
             Do("type password Mario2024");
             Assert.Contains("connessione", Do("tap accedi"));
