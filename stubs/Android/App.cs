@@ -12,17 +12,12 @@ namespace Android.App
     public enum Result
     {
         Canceled = 0,
-        FirstUser = 1,
         Ok = -1,
     }
 
     public enum NotificationImportance
     {
-        None = 0,
-        Min = 1,
-        Low = 2,
         Default = 3,
-        High = 4,
     }
 
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = false)]
@@ -48,10 +43,6 @@ namespace Android.App
         View content;
 
         public Activity()
-        {
-        }
-
-        protected Activity(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
         {
         }
 
@@ -201,10 +192,6 @@ namespace Android.App
             Context = context;
         }
 
-        protected Dialog(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
-        {
-        }
-
         public Context Context { get; }
 
         public bool IsShowing { get; private set; }
@@ -307,8 +294,6 @@ namespace Android.App
     [Flags]
     public enum PendingIntentFlags
     {
-        OneShot = 1073741824,
-        CancelCurrent = 268435456,
         UpdateCurrent = 134217728,
         Immutable = 67108864,
     }

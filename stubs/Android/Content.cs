@@ -22,10 +22,6 @@ namespace Android.Content
         {
         }
 
-        protected Context(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
-        {
-        }
-
         public string PackageName { get; set; }
 
         public ContentResolver ContentResolver
@@ -92,13 +88,6 @@ namespace Android.Content
 
     public class ActivityNotFoundException : Exception
     {
-        public ActivityNotFoundException()
-        {
-        }
-
-        public ActivityNotFoundException(string message) : base(message)
-        {
-        }
     }
 
     public class Intent : Java.Lang.Object
@@ -174,7 +163,6 @@ namespace Android.Content
 
     public interface IDialogInterface : IJavaObject
     {
-        void Dismiss();
     }
 
     public interface IDialogInterfaceOnClickListener : IJavaObject
@@ -324,8 +312,6 @@ namespace Android.Content.PM
 
     public enum ScreenOrientation
     {
-        Unspecified = -1,
-        Landscape = 0,
         Portrait = 1,
     }
 
@@ -339,7 +325,6 @@ namespace Android.Content.PM
     [Flags]
     public enum PackageInfoFlags
     {
-        Activities = 1,
     }
 
     public class PackageInfo : Java.Lang.Object

@@ -93,26 +93,6 @@ namespace Java.Lang
         {
             return new Object(value);
         }
-
-        public static implicit operator Object(long value)
-        {
-            return new Object(value);
-        }
-
-        public static implicit operator Object(bool value)
-        {
-            return new Object(value);
-        }
-
-        public static implicit operator Object(double value)
-        {
-            return new Object(value);
-        }
-
-        public static implicit operator Object(string value)
-        {
-            return value == null ? null : new String(value);
-        }
     }
 
     public sealed class String : Object, ICharSequence

@@ -14,7 +14,6 @@ namespace Android.Runtime
     {
         DoNotTransfer = 0,
         TransferLocalRef = 1,
-        TransferGlobalRef = 2,
     }
 
     // AllowMultiple: WeekPagerAdapter puts two on one property (the real attribute does not allow it).

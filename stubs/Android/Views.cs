@@ -17,30 +17,18 @@ namespace Android.Views
 
     public enum TextAlignment
     {
-        Inherit = 0,
-        Gravity = 1,
-        TextStart = 2,
-        TextEnd = 3,
         Center = 4,
-        ViewStart = 5,
-        ViewEnd = 6,
     }
 
     [Flags]
     public enum GravityFlags
     {
-        NoGravity = 0,
-        Left = 3,
-        Right = 5,
         Start = 8388611,
-        End = 8388613,
     }
 
     public enum SoftInput
     {
-        AdjustUnspecified = 0,
         AdjustResize = 16,
-        AdjustPan = 32,
     }
 
     public enum WindowFeatures
@@ -71,10 +59,6 @@ namespace Android.Views
         public View(Context context)
         {
             Context = context;
-        }
-
-        protected View()
-        {
         }
 
         protected View(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
@@ -185,10 +169,6 @@ namespace Android.Views
         readonly List<View> children = new List<View>();
 
         protected ViewGroup(Context context) : base(context)
-        {
-        }
-
-        protected ViewGroup()
         {
         }
 
@@ -360,6 +340,5 @@ namespace Android.Views.Accessibility
 {
     public enum AccessibilityEventType
     {
-        ViewClicked = 1,
     }
 }

@@ -12,7 +12,6 @@ namespace Android.Webkit
 {
     public interface IValueCallback : IJavaObject
     {
-        void OnReceiveValue(Java.Lang.Object value);
     }
 
     public class WebChromeClient : Java.Lang.Object
@@ -30,9 +29,7 @@ namespace Android.Webkit
     {
         public enum LayoutAlgorithm
         {
-            Normal = 0,
             SingleColumn = 1,
-            NarrowColumns = 2,
         }
 
         public bool JavaScriptEnabled { get; set; }

@@ -13,10 +13,6 @@ namespace Android.Widget
         public FrameLayout(Context context) : base(context)
         {
         }
-
-        protected FrameLayout(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
-        {
-        }
     }
 
     public class LinearLayout : ViewGroup
@@ -24,19 +20,11 @@ namespace Android.Widget
         public LinearLayout(Context context) : base(context)
         {
         }
-
-        protected LinearLayout(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
-        {
-        }
     }
 
     public class TextView : View
     {
         public TextView(Context context) : base(context)
-        {
-        }
-
-        protected TextView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
         {
         }
 
@@ -81,10 +69,6 @@ namespace Android.Widget
         {
         }
 
-        protected ImageView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
-        {
-        }
-
         // What the image was set from: a Bitmap, a resource id or a url (Glide, Picasso).
         internal object Source { get; set; }
 
@@ -99,8 +83,6 @@ namespace Android.Widget
         int Count { get; }
 
         Java.Lang.Object GetItem(int position);
-
-        View GetView(int position, View convertView, ViewGroup parent);
     }
 
     public interface ISpinnerAdapter : IAdapter
@@ -163,10 +145,6 @@ namespace Android.Widget
         {
         }
 
-        protected AdapterView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
-        {
-        }
-
         public class ItemSelectedEventArgs : EventArgs
         {
             public ItemSelectedEventArgs(AdapterView parent, View view, int position, long id)
@@ -192,10 +170,6 @@ namespace Android.Widget
         ISpinnerAdapter adapter;
 
         public Spinner(Context context) : base(context)
-        {
-        }
-
-        protected Spinner(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
         {
         }
 

@@ -40,16 +40,6 @@ namespace MaterialCalendarLibrary
             return new CalendarDay(now.Year, now.Month - 1, now.Day);
         }
 
-        public static CalendarDay From(Java.Util.Date date)
-        {
-            if (date == null)
-            {
-                return null;
-            }
-            DateTime local = DateTimeOffset.FromUnixTimeMilliseconds(date.Time).LocalDateTime;
-            return new CalendarDay(local.Year, local.Month - 1, local.Day);
-        }
-
         public override bool Equals(object obj)
         {
             return obj is CalendarDay other && other.Key == Key;

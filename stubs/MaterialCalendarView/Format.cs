@@ -29,11 +29,6 @@ namespace Com.Prolificinteractive.Materialcalendarview.Format
     {
         readonly ICharSequence[] weekDayLabels;
 
-        public ArrayWeekDayFormatter(ICharSequence[] weekDayLabels)
-        {
-            this.weekDayLabels = weekDayLabels;
-        }
-
         // dayOfWeek as java.util.Calendar: Sunday = 1.
         public virtual ICharSequence FormatFormatted(int p0)
         {

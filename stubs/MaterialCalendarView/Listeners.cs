@@ -1,7 +1,6 @@
 // Replacement of the MaterialCalendarView Java library's generated binding half: the listener event args, implementors (events) and invokers.
 using System;
 using System.Collections.Generic;
-using Android.Runtime;
 
 namespace MaterialCalendarLibrary
 {
@@ -108,40 +107,6 @@ namespace MaterialCalendarLibrary
         internal static bool __IsEmpty(IOnRangeSelectedListenerImplementor value)
         {
             return value.Handler == null;
-        }
-    }
-
-    // The invokers wrap a Java listener; there is no JVM, so there is never one to call.
-    internal sealed class IOnDateSelectedListenerInvoker : Java.Lang.Object, IOnDateSelectedListener
-    {
-        public IOnDateSelectedListenerInvoker(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
-        {
-        }
-
-        public void OnDateSelected(MaterialCalendarView p0, CalendarDay p1, bool p2)
-        {
-        }
-    }
-
-    internal sealed class IOnMonthChangedListenerInvoker : Java.Lang.Object, IOnMonthChangedListener
-    {
-        public IOnMonthChangedListenerInvoker(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
-        {
-        }
-
-        public void OnMonthChanged(MaterialCalendarView p0, CalendarDay p1)
-        {
-        }
-    }
-
-    internal sealed class IOnRangeSelectedListenerInvoker : Java.Lang.Object, IOnRangeSelectedListener
-    {
-        public IOnRangeSelectedListenerInvoker(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
-        {
-        }
-
-        public void OnRangeSelected(MaterialCalendarView p0, IList<CalendarDay> p1)
-        {
         }
     }
 }

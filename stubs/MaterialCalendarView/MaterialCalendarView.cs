@@ -70,11 +70,6 @@ namespace MaterialCalendarLibrary
             dateListener?.OnDateSelected(this, day, true);
         }
 
-        public void SetSelectedDate(Java.Util.Date date)
-        {
-            SetSelectedDate(CalendarDay.From(date));
-        }
-
         // What a swipe to another month does: shows the month of the day and tells the listener. Months before the minimum's are ignored.
         public void SetCurrentDate(CalendarDay day)
         {
@@ -89,11 +84,6 @@ namespace MaterialCalendarLibrary
             }
             CurrentDate = first;
             monthListener?.OnMonthChanged(this, first);
-        }
-
-        public void SetCurrentDate(Java.Util.Date date)
-        {
-            SetCurrentDate(CalendarDay.From(date));
         }
 
         // Draws the shown month as the library does: each decorator decorates a facade once, then is asked about each day.

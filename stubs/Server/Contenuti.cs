@@ -43,9 +43,8 @@ namespace ElraZo.Server
                     .OrderBy(Start).Select(l => Corso(r.D, l, null)));
             });
 
-            // camera: the app's hard-coded snapshot.cgi, and the configurable path
+            // camera: the configurable path
             s.Get("/camera/snapshot.jpg", r => Image());
-            s.Get("/snapshot.cgi", r => Image());
         }
     }
 }

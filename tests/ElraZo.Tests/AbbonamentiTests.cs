@@ -114,7 +114,7 @@ namespace ElraZo.Tests
             Do("dialog Ok");
             string s = Do("menu nav_acquistai");
             Assert.Contains("AcquistiWebActivity", s);
-            AccessoAutomatico(s, BaseUrl, ElraZo.Droid.Resource.Id.webView);
+            AccessoAutomatico(s, BaseUrl, ElraZo.Droid.Resource.Id.bustaPrezzoHtml);
         }
     }
 }

@@ -77,11 +77,6 @@ namespace Android
             get { return ((SharedPreferences)Android.Preferences.PreferenceManager.GetDefaultSharedPreferences(null)).Values; }
         }
 
-        public static IList<string> Topics
-        {
-            get { return Firebase.Messaging.FirebaseMessaging.Instance.Topics; }
-        }
-
         // Rows the app put in a content provider (e.g. CalendarContract.Events.ContentUri), as column → value.
         public static List<Dictionary<string, object>> Rows(string uri)
         {

@@ -202,10 +202,6 @@ namespace AndroidX.AppCompat.App
         {
         }
 
-        public virtual void OnDrawerOpened(View drawerView)
-        {
-        }
-
         public virtual void OnDrawerClosed(View drawerView)
         {
         }

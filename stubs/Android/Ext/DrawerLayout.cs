@@ -27,15 +27,6 @@ namespace AndroidX.DrawerLayout.Widget
             return open;
         }
 
-        public void OpenDrawer(int gravity)
-        {
-            if (!open)
-            {
-                open = true;
-                listeners.ForEach(l => l.OnDrawerOpened(this));
-            }
-        }
-
         public void CloseDrawer(int gravity)
         {
             if (open)
@@ -47,8 +38,6 @@ namespace AndroidX.DrawerLayout.Widget
 
         public interface IDrawerListener : IJavaObject
         {
-            void OnDrawerOpened(View drawerView);
-
             void OnDrawerClosed(View drawerView);
         }
     }

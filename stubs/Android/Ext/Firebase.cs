@@ -31,11 +31,6 @@ namespace Firebase.Messaging
 
         public static FirebaseMessaging Instance { get; } = new FirebaseMessaging();
 
-        internal IList<string> Topics
-        {
-            get { return topics.AsReadOnly(); }
-        }
-
         // The real call returns a Task; nothing waits on it here.
         public Java.Lang.Object SubscribeToTopic(string topic)
         {

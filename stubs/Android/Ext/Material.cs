@@ -90,9 +90,7 @@ namespace Google.Android.Material.Snackbar
     [Register("com/google/android/material/snackbar/Snackbar", DoNotGenerateAcw = true)]
     public class Snackbar : Java.Lang.Object
     {
-        public const int LengthIndefinite = -2;
         public const int LengthShort = -1;
-        public const int LengthLong = 0;
 
         Snackbar(View view, string text, int duration)
         {

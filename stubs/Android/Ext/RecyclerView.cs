@@ -44,11 +44,6 @@ namespace AndroidX.RecyclerView.Widget
             global::Android.Device.RequestLayout(this);
         }
 
-        public LayoutManager GetLayoutManager()
-        {
-            return layoutManager;
-        }
-
         public void SetLayoutManager(LayoutManager layout)
         {
             layoutManager = layout;

@@ -1749,8 +1749,6 @@ namespace ElraZo.Droid {
 			
 			public const int activity_abbonamenti_sospesi = 2131493029;
 			
-			public const int activity_acquisti_web = 2131493030;
-			
 			public const int activity_altro_menu = 2131493031;
 			
 			public const int activity_card_list = 2131493032;

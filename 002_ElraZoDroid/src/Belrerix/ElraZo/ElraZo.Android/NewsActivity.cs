@@ -722,8 +722,10 @@ namespace ElraZo.Droid
             this.wv.Settings.DomStorageEnabled = true;
             this.wv.Settings.SetAppCacheEnabled(true);
             this.wv.Settings.SetLayoutAlgorithm(Android.Webkit.WebSettings.LayoutAlgorithm.SingleColumn);
-            this.wv.LoadUrl(Config.PAGAMENTO_ABBONAMENTO_LINK_INFORYOU);
+            this.wv.LoadUrl(Url);
         }
+
+        protected virtual string Url => Config.PAGAMENTO_ABBONAMENTO_LINK_INFORYOU;
 
         public override void OnBackPressed()
         {
