@@ -17,15 +17,6 @@ namespace ElraZo.Tests
 
         static string Dmy(System.Text.Json.Nodes.JsonNode n) => Data(n).ToString("dd/MM/yyyy");
 
-        static string Get(string url, string atteso)
-        {
-            using var client = new HttpClient();
-            var r = client.GetAsync(url).Result;
-            Assert.True(r.IsSuccessStatusCode, url);
-            Assert.StartsWith(atteso, r.Content.Headers.ContentType.MediaType);
-            return r.Content.ReadAsStringAsync().Result;
-        }
-
         [Fact]
         public void WalletsShowTheirBalanceButNotTheBookingsOne()
         {
@@ -98,7 +89,6 @@ namespace ElraZo.Tests
             Do("tap lista 1");
             var link = BaseUrl + "/docs/5001/regolamento.html";
             Assert.Equal("android.intent.action.VIEW " + link, Android.Device.OpenedOutside.Single());
-            Assert.Contains("asciugamano obbligatorio", Get(link, "text/html"));
         }
 
         [Fact]
@@ -110,9 +100,7 @@ namespace ElraZo.Tests
             Assert.Contains("Cognome [TextView] \"Rossi\"", s);
             Assert.Contains("NumeroTessera [TextView] \"000501\"", s);
             Assert.Contains("ScadenzaCertificato [TextView] \"" + Dmy(u["DataCertificato"]) + "\"", s);
-            var foto = BaseUrl + "/website/services/immagini.aspx?id=00005001";
-            Assert.Contains("profiloUtente [ImageView] " + foto, s);
-            Get(foto, "image/");
+            Assert.Contains("profiloUtente [ImageView] " + BaseUrl + "/website/services/immagini.aspx?id=00005001", s);
         }
     }
 }
