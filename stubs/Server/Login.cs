@@ -6,7 +6,7 @@ namespace ElraZo.Server
     public static partial class ServerReplacement
     {
         static readonly string[] UtenteKeys = { "IDUtente", "Nome", "Cognome", "WebLogin", "PWUltimaModifica", "DataCertificato", "IDCategoriaUtente",
-            "IDOperatore", "IDCapoFamiglia", "RelazioneFamiglia", "Sesso", "ScadenzaIscrizione", "NumTessera" };
+            "IDOperatore", "IDCapoFamiglia", "RelazioneFamiglia", "Sesso", "ScadenzaIscrizione", "NumTessera", "IDSocio" };
         static JsonObject UtenteRow(JsonNode u) => Row(u, UtenteKeys);
 
         static void MapLogin(Srv s)

@@ -17,7 +17,7 @@ namespace ElraZo.Server
 <main id=""main"">{main}</main>
 <script>document.getElementById('login').onsubmit=async function(e){{e.preventDefault();
 var res=await fetch('/webafit/login',{{method:'POST',body:new URLSearchParams(new FormData(e.target))}});
-if(res.ok){{document.getElementById('main').innerHTML=await res.text();document.getElementById('user-panel').classList.add('logged');}}
+if(res.ok){{if(location.pathname=='/webafit/')document.getElementById('main').innerHTML=await res.text();document.getElementById('user-panel').classList.add('logged');}}
 else document.getElementById('msg').textContent='Credenziali non valide';}};</script>", "WebAFit");
 
         static string Welcome(JsonObject u) => u == null ? "<p>Accedi per vedere il tuo profilo.</p>" :
@@ -73,9 +73,7 @@ else document.getElementById('msg').textContent='Credenziali non valide';}};</sc
                 { x["DataPagato"] = Dmy(DateTime.Today); x["Stato"] = 1; x["Pagabile"] = false; }
                 return Results.Redirect("/webafit/subscriptions");
             });
-            s.Get("/webafit/store/2", r => WebUser(r) is JsonObject u
-                ? Page(u, "<h2>Negozio</h2><ul>" + string.Concat(Rows(r.D, "services").Select(x => $"<li>{E(S(x, "Description"))}: {M(x, "Price"):0.00} €</li>")) + "</ul>")
-                : Results.Redirect("/webafit/"));
+            s.Get("/webafit/store/2", r => Page(WebUser(r), "<h2>Negozio</h2><ul>" + string.Concat(Rows(r.D, "services").Select(x => $"<li>{E(S(x, "Description"))}: {M(x, "Price"):0.00} €</li>")) + "</ul>"));
 
             // the link of the password-reset e-mail (WebUser/ResetPassword)
             JsonObject ResetReq(Rq r) => Rows(r.D, "resets").FirstOrDefault(x => S(x, "token") == r.Q("t") && r.Q("t") != "" && x["done"] == null);

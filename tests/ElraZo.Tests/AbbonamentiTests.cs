@@ -105,7 +105,7 @@ namespace ElraZo.Tests
         }
 
         [Fact]
-        public void J15_NegozioChiedeIlLoginPoiApreIlPortale()
+        public void J15_NegozioChiedeIlLoginPoiAccedeRestandoNelNegozio()
         {
             Home();
             Assert.Contains("Effettua il login per accedere.", Do("menu nav_acquistai"));
@@ -114,7 +114,8 @@ namespace ElraZo.Tests
             Do("dialog Ok");
             string s = Do("menu nav_acquistai");
             Assert.Contains("AcquistiWebActivity", s);
-            AccessoAutomatico(s, BaseUrl, ElraZo.Droid.Resource.Id.bustaPrezzoHtml);
+            Assert.Contains("url " + BaseUrl + "/webafit/store/2 (200) \"WebAFit\" scripts 1", s);
+            Assert.Equal(string.Format(Config.LOGIN_ACCEDI_WEBAFIT_JAVASCRIPT, "Mario2024", @"mario\u002erossi"), Script(ElraZo.Droid.Resource.Id.bustaPrezzoHtml));
         }
     }
 }

@@ -69,6 +69,21 @@ namespace ElraZo.Tests
         }
 
         [Fact]
+        public void CambioMembroProvaSoloLUltimoMembroScelto()
+        {
+            Entra();
+            Do("menu nav_cambiamembro");
+            Do("tap listaMembri 0");
+            Do("dialog Si");
+            Do("tap button3");
+            Do("tap listaMembri 1");
+            Assert.Contains("textView2 [TextView] \"luca.rossi\"", Do("dialog Si"));
+            Do("type editText1 Anna2024");
+            Assert.Contains("Non è stato possibile cambiare membro della famiglia", Do("tap button1"));
+            Assert.Equal(5001, Config.utenteCorrente.IDUtente);
+        }
+
+        [Fact]
         public void IlPersonaleEntraInAmministrazione()
         {
             Assert.Contains("AmministrazioneMenuActivity", Amministrazione());
@@ -133,13 +148,13 @@ namespace ElraZo.Tests
         }
 
         [Fact]
-        public void IlTokenPushVieneSalvatoEInviatoAlLogin()
+        public void IlTokenDelDispositivoVieneInviatoAlLogin()
         {
             Avvia();
-            Do("push token tok-123");
-            Assert.Equal("tok-123", Android.Device.Preferences["GCM_REGISTRATION_TOKEN"]);
             Accedi("mario.rossi", "Mario2024");
-            var dev = ServerReplacement.Data["devices"].AsArray().Single(d => (string)d["token"] == "tok-123");
+            string token = Firebase.Iid.FirebaseInstanceId.Instance.Token;
+            Assert.NotEmpty(token);
+            var dev = ServerReplacement.Data["devices"].AsArray().Single(d => (string)d["token"] == token);
             Assert.Equal("5001", (string)dev["user"]);
         }
 

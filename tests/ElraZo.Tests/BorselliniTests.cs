@@ -98,6 +98,7 @@ namespace ElraZo.Tests
             var u = ServerReplacement.Data["users"].AsArray().First(x => (int)x["IDUtente"] == 5001);
             Assert.Contains("Nome [TextView] \"Mario\"", s);
             Assert.Contains("Cognome [TextView] \"Rossi\"", s);
+            Assert.Contains("Membro [TextView] \"" + u["IDSocio"] + "\"", s);
             Assert.Contains("NumeroTessera [TextView] \"000501\"", s);
             Assert.Contains("ScadenzaCertificato [TextView] \"" + Dmy(u["DataCertificato"]) + "\"", s);
             Assert.Contains("profiloUtente [ImageView] " + BaseUrl + "/website/services/immagini.aspx?id=00005001", s);

@@ -94,7 +94,6 @@ namespace ElraZo.Tests
         [Fact]
         public void ContattiMostraIRecapitiEChiama()
         {
-            Dati["sections"]["CONTATTI"] = true;
             Avvia();
             Do("tap nav_altro");
             string s = Do("tap contatti");
@@ -107,7 +106,6 @@ namespace ElraZo.Tests
         [Fact]
         public void GalleriaMostraLeFotoEIlDettaglio()
         {
-            Dati["sections"]["GALLERIA"] = true;
             Avvia();
             Assert.Contains("gallery [RecyclerView] 8 rows", Do("tap nav_gallery"));
             Assert.Contains("detail_image [ImageView] @drawable/gallery_3", Do("tap gallery 2"));

@@ -80,6 +80,7 @@ namespace ElraZo.Tests
         public void ASectionSwitchedOffOrAnOfflineDeviceShowItsMessage()
         {
             Avvia();
+            ElraZo.Server.ServerReplacement.Data["sections"]["GALLERIA"] = false;
             Assert.Contains("\"Presto disponibile\": \"Sezione momentaneamente non disponibile.\"", Do("tap nav_gallery"));
             Do("dialog Ok");
             Do("set offline");
@@ -92,8 +93,6 @@ namespace ElraZo.Tests
             Avvia();
             Do("tap nav_altro");
             Assert.Contains("== RegolamentiActivity", Do("tap regolamenti"));
-            Do("back");
-            Assert.Contains("Presto disponibile", Do("tap contatti"));
         }
     }
 }

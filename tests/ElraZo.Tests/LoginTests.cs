@@ -38,6 +38,7 @@ namespace ElraZo.Tests
         [Fact]
         public async Task SectionsFollowTheirSwitchOnTheServer()
         {
+            ElraZo.Server.ServerReplacement.Data["sections"]["GALLERIA"] = false;
             Assert.Equal(ServiceResults.Success, await Service.IsNewsAvailable());
             Assert.Equal(ServiceResults.Fail, await Service.IsGalleriaAvailable());
         }

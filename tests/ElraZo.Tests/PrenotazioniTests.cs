@@ -84,6 +84,22 @@ namespace ElraZo.Tests
         }
 
         [Fact]
+        public void ConTuttiIServiziSalvaNelCalendarioLaLezionePrenotata()
+        {
+            Prenotazioni();
+            var giorno = Enumerable.Range(2, 3).Select(n => DateTime.Today.AddDays(n)).First(d => d.DayOfWeek != DayOfWeek.Saturday && d.DayOfWeek != DayOfWeek.Sunday);
+            Do("tap sfida");
+            Do("dialog item 0");
+            Do("select spinnerCategoria 2");
+            string s = Do("date calendarioView " + giorno.ToString("yyyy-MM-dd"));
+            Do("tap corsiRV " + Riga(s, "txtnome [TextView] \"ACQUAGYM\""));
+            Do("dialog Prenota");
+            Do("dialog OK");
+            Do("dialog SI");
+            Assert.Equal("ElraZo ACQUAGYM", Assert.Single(Android.Device.Rows(Eventi))["title"]);
+        }
+
+        [Fact]
         public void LezionePienaListaDiAttesaEUscita()
         {
             Prenotazioni();

@@ -327,13 +327,14 @@ namespace ElraZo.Droid
             {
                 if (response != null && response.Successful == true)
                 {
+                    Corso corso = corsiLista[e];
                     aggiorna(year, month);
                     AndroidX.AppCompat.App.AlertDialog.Builder alert2 = new AndroidX.AppCompat.App.AlertDialog.Builder(this);
                     alert2.SetTitle("Salva la Prenotazione");
                     alert2.SetMessage("Vuoi salvare questa prenotazione nel calendario di sistema?");
                     alert2.SetPositiveButton("SI", (s, a) =>
                     {
-                        SaveInReminder(corsiLista[e]);
+                        SaveInReminder(corso);
                         return;
                     });
                     alert2.SetNegativeButton("NO", (s, a) =>

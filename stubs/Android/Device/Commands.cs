@@ -201,9 +201,7 @@ namespace Android
                     break;
                 case "push" when arg == "token" || arg == "message":
                     // Firebase hands the app's messaging service a new token, or a message (its data NOTIFICA_RATE with "rate").
-                    Type type = AppResources.App?.GetTypes().FirstOrDefault(t => typeof(Firebase.Messaging.FirebaseMessagingService).IsAssignableFrom(t)) ?? throw Fail("the app has no FirebaseMessagingService");
-                    var service = (Firebase.Messaging.FirebaseMessagingService)Activator.CreateInstance(type);
-                    service.PackageName = AppResources.Package;
+                    var service = MessagingService() ?? throw Fail("the app has no FirebaseMessagingService");
                     if (arg == "token")
                     {
                         service.OnNewToken(Firebase.Iid.FirebaseInstanceId.Instance.Token = rest(2));

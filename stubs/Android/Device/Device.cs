@@ -112,16 +112,32 @@ namespace Android
             news.Clear();
             LastDialog = null;
             Online = Notifications = Permissions = true;
+            Firebase.Iid.FirebaseInstanceId.Instance.Token = Firebase.Iid.FirebaseInstanceId.DeviceToken;
             Locale = new System.Globalization.CultureInfo("it-IT");
         }
 
-        // Starts the app's launcher activity ([Activity(MainLauncher = true)]) and waits until it is idle.
+        // Starts the app: Firebase hands its messaging service the device token, then the launcher activity
+        // ([Activity(MainLauncher = true)]) starts; waits until it is idle.
         public static void Launch(Assembly app)
         {
             AppResources.Load(app);
             Type main = app.GetTypes().FirstOrDefault(t => t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true)
                 ?? throw new InvalidOperationException("no activity with MainLauncher = true in " + app.GetName().Name);
+            Loop.Post(() => MessagingService()?.OnNewToken(Firebase.Iid.FirebaseInstanceId.Instance.Token));
             Start(main);
+        }
+
+        // A new instance of the app's FirebaseMessagingService, or null if it has none.
+        static Firebase.Messaging.FirebaseMessagingService MessagingService()
+        {
+            Type type = AppResources.App?.GetTypes().FirstOrDefault(t => typeof(Firebase.Messaging.FirebaseMessagingService).IsAssignableFrom(t));
+            if (type == null)
+            {
+                return null;
+            }
+            var service = (Firebase.Messaging.FirebaseMessagingService)Activator.CreateInstance(type);
+            service.PackageName = AppResources.Package;
+            return service;
         }
 
         // Starts any activity of the app, with the extras of the given intent, and waits until it is idle.

@@ -13,8 +13,10 @@ namespace Firebase.Iid
 
         public static FirebaseInstanceId Instance { get; } = new FirebaseInstanceId();
 
-        // This device's registration token; settable as a device setting.
-        public string Token { get; set; } = "standin-device-token";
+        internal const string DeviceToken = "standin-device-token";
+
+        // This device's registration token (handed to the app's messaging service at launch); settable as a device setting.
+        public string Token { get; set; } = DeviceToken;
     }
 }
 
@@ -45,7 +47,7 @@ namespace Firebase.Messaging
         }
     }
 
-    // The app's messaging service: the device hands it a new token or a message (`push token <t>`, `push message <title>|<body>[|rate]`).
+    // The app's messaging service: the device hands it its token at launch, a new token or a message (`push token <t>`, `push message <title>|<body>[|rate]`).
     [Register("com/google/firebase/messaging/FirebaseMessagingService", DoNotGenerateAcw = true)]
     public class FirebaseMessagingService : Android.App.Service
     {

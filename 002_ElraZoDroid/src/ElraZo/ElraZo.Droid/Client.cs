@@ -15,29 +15,37 @@ namespace ElraZo.Droid
         Context Context;
 
         string oldUrl;
+        string Script = Config.LOGIN_ABBONAMENTI_WEBAFIT_JAVASCRIPT, Pagina = "/webafit/";
 
         public Client(Context c)
         {
             Context = c;
         }
 
+        // un altro script di login, iniettato alla fine di un'altra pagina
+        public Client(Context c, string script, string pagina) : this(c)
+        {
+            Script = script;
+            Pagina = pagina;
+        }
+
         public override void OnPageFinished(WebView view, string url)
         {
             System.Console.WriteLine("OnPageFinished: " + url);
-            if (url.EndsWith("/webafit/", StringComparison.InvariantCulture))
+            if (url.EndsWith(Pagina, StringComparison.InvariantCulture))
             {
                 ISharedPreferences prefs = PreferenceManager.GetDefaultSharedPreferences(Context);
 
                 if ((int)Build.VERSION.SdkInt >= 19)
                     view.EvaluateJavascript(
-                        string.Format(Config.LOGIN_ABBONAMENTI_WEBAFIT_JAVASCRIPT, 
+                        string.Format(Script, 
                         EscapeJavascriptString(prefs.GetString("Password", "")), 
                         EscapeJavascriptString(prefs.GetString("Username",""))), 
                             null
                         );
                 else
                     view.LoadUrl(
-                        "javascript:"+string.Format(Config.LOGIN_ABBONAMENTI_WEBAFIT_JAVASCRIPT,
+                        "javascript:"+string.Format(Script,
                         EscapeJavascriptString(prefs.GetString("Password", "")),
                                 EscapeJavascriptString(prefs.GetString("Username", ""))));
 

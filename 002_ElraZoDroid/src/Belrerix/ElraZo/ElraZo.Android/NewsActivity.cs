@@ -716,7 +716,7 @@ namespace ElraZo.Droid
 
             this.wv = FindViewById<Android.Webkit.WebView>(Resource.Id.bustaPrezzoHtml);
 
-            this.wv.SetWebViewClient(new Client(this));
+            this.wv.SetWebViewClient(CreaClient());
             this.wv.SetWebChromeClient(new ChromeClient());
             this.wv.Settings.JavaScriptEnabled = true;
             this.wv.Settings.DomStorageEnabled = true;
@@ -726,6 +726,8 @@ namespace ElraZo.Droid
         }
 
         protected virtual string Url => Config.PAGAMENTO_ABBONAMENTO_LINK_INFORYOU;
+
+        protected virtual Android.Webkit.WebViewClient CreaClient() => new Client(this);
 
         public override void OnBackPressed()
         {

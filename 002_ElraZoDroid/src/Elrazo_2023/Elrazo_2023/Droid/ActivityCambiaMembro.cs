@@ -33,7 +33,6 @@ namespace ElraZo.Droid
             FindViewById<View>(Resource.Id.membro_icon).Visibility = ViewStates.Invisible;
             FindViewById<TextView>(Resource.Id.text_nome).Text = Config.utente.Nome;
             FindViewById<TextView>(Resource.Id.text_cognome).Text = Config.utente.Cognome;
-            dialogFragmentLogin = new DialogFragmentLogin(this);
 
             if (Config.utente.IDUtente == Config.utenteCorrente.IDUtente)
             {
@@ -96,6 +95,7 @@ namespace ElraZo.Droid
         {
             try
             {
+                dialogFragmentLogin = new DialogFragmentLogin(this);
                 if (CheckLoadMember(username))
                     return;
                 dialogFragmentLogin.Show();
