@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Diagnostics.Tracing;
 using System.Threading;
 
 namespace Android
@@ -9,12 +10,13 @@ namespace Android
     // One UI thread running posts in due order. Delays run on a clock the idle wait may move ahead (virtual time).
     internal static class Loop
     {
-        const int SettleMs = 20;
+        const int SettleMs = 20, ReplyMs = 1000;
         static readonly object gate = new object();
         static readonly List<(long Due, long Seq, int Gen, Action Action)> items = new List<(long, long, int, Action)>();
         static readonly Stopwatch clock = Stopwatch.StartNew();
         static readonly Thread thread;
-        static long seq, skip, lastActivity;
+        static readonly HttpWatch watch;
+        static long seq, skip, lastActivity, replySeq = -1, replyAt;
         static int http, pending;
         static bool running;
 
@@ -25,7 +27,7 @@ namespace Android
         {
             thread = new Thread(Run) { IsBackground = true, Name = "UI" };
             thread.Start();
-            DiagnosticListener.AllListeners.Subscribe(new HttpWatch());
+            watch = new HttpWatch();
         }
 
         internal static bool OnUiThread
@@ -172,7 +174,9 @@ namespace Android
                 while (waited.ElapsedMilliseconds < capMillis)
                 {
                     long now = Now;
-                    bool busy = running || (items.Count > 0 && items[0].Due <= now) || Context.Count > 0 || http > 0 || pending > 0;
+                    // the caller of a finished HTTP request is still to resume until something new is posted (its continuation), for ReplyMs at most
+                    bool reading = replySeq == seq && clock.ElapsedMilliseconds - replyAt < ReplyMs;
+                    bool busy = running || (items.Count > 0 && items[0].Due <= now) || Context.Count > 0 || http > 0 || pending > 0 || reading;
                     long quiet = clock.ElapsedMilliseconds - lastActivity;
                     if (busy)
                     {
@@ -245,32 +249,34 @@ namespace Android
             }
         }
 
-        // Counts HTTP requests in flight in the process (HttpClient's diagnostic events), so fire-and-forget calls are waited for too.
-        sealed class HttpWatch : IObserver<DiagnosticListener>, IObserver<KeyValuePair<string, object>>
+        // Counts HTTP requests in flight in the process (HttpClient's RequestStart/RequestStop events, written on the calling
+        // thread as the request begins and once its reply is read), so fire-and-forget calls are waited for too.
+        sealed class HttpWatch : EventListener
         {
-            public void OnNext(DiagnosticListener listener)
+            protected override void OnEventSourceCreated(EventSource source)
             {
-                if (listener.Name == "HttpHandlerDiagnosticListener")
+                if (source.Name == "System.Net.Http")
                 {
-                    listener.Subscribe(this, name => name == "System.Net.Http.Request" || name == "System.Net.Http.Response");
+                    EnableEvents(source, EventLevel.Informational);
                 }
             }
 
-            public void OnNext(KeyValuePair<string, object> value)
+            protected override void OnEventWritten(EventWrittenEventArgs e)
             {
+                if (e.EventName != "RequestStart" && e.EventName != "RequestStop")
+                {
+                    return;
+                }
                 lock (gate)
                 {
-                    http += value.Key == "System.Net.Http.Request" ? 1 : -1;
+                    http += e.EventName == "RequestStart" ? 1 : -1;
+                    if (e.EventName == "RequestStop")
+                    {
+                        replySeq = seq;
+                        replyAt = clock.ElapsedMilliseconds;
+                    }
                     Touch();
                 }
-            }
-
-            public void OnCompleted()
-            {
-            }
-
-            public void OnError(Exception error)
-            {
             }
         }
     }
