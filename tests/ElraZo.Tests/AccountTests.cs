@@ -102,7 +102,7 @@ namespace ElraZo.Tests
         {
             Amministrazione();
             Assert.Contains("\"Tutti\"", Do("tap iscrittiId"));
-            string s = Do("date calendarioView " + DateTime.Today.AddDays(1).ToString("yyyy-MM-dd"));
+            string s = Do("date calendarioView " + DateTime.Today.AddDays(4).ToString("yyyy-MM-dd"));
             Assert.Contains("txtnome [TextView] \"SPINNING\"", s);
             Assert.Contains("txt_numero_iscritti [TextView] \" NR2\"", s);
             s = Do("tap lista 0");

@@ -6,7 +6,8 @@ namespace ElraZo.Tests
     public class PrenotazioniTests : AppTest
     {
         const string Eventi = "content://com.android.calendar/events";
-        static readonly DateTime Domani = DateTime.Today.AddDays(1), Dopodomani = DateTime.Today.AddDays(2);
+        // the seed's full SPINNING is on day 4, a day with none of Mario's bookings whatever the weekday and hour
+        static readonly DateTime GiornoPieno = DateTime.Today.AddDays(4), Dopodomani = DateTime.Today.AddDays(2);
 
         // Home → login → Prenotazioni, closing the dialogs on the way (login done, instalments).
         string Prenotazioni(string utente = "mario.rossi", string password = "Mario2024")
@@ -43,10 +44,9 @@ namespace ElraZo.Tests
             Assert.Contains("Istruttore: Giulia", s);
             Assert.Contains("elimina [Button] \"Elimina prenotazione\"", s);
             string pilates = Regex.Match(s, "PILATES\"\\s+giorno \\[TextView\\] \"([\\d/]+)\"").Groups[1].Value;
-            s = Do("tap text");
-            Assert.Matches("calendarView .*days: .*rounded_border_background_white_border", s);
-            Assert.Contains("lista_prenotazioni [RecyclerView] 0 rows", s);
+            Assert.Contains("lista_prenotazioni [RecyclerView] 0 rows", Do("tap text"));
             s = Do("date calendarView " + DateTime.ParseExact(pilates, "dd/MM/yyyy", null).ToString("yyyy-MM-dd"));
+            Assert.Matches("calendarView .*days: .*rounded_border_background_white_border", s);
             Assert.Contains("lista_prenotazioni [RecyclerView] 1 rows", s);
             Assert.Contains("PILATES", s);
             s = Do("page container 1");
@@ -103,10 +103,10 @@ namespace ElraZo.Tests
         public void LezionePienaListaDiAttesaEUscita()
         {
             Prenotazioni();
-            Scegli(2, Domani);
+            Scegli(2, GiornoPieno);
             Assert.Contains("dialog \"Posti Esauriti\"", Do("tap corsiRV 0"));
             Assert.Contains("Sei stato aggiunto alla lista di attesa", Do("dialog Aggiungimi nella lista di attesa"));
-            Assert.Contains(Spinning(Domani), DiMario("waiting"));
+            Assert.Contains(Spinning(GiornoPieno), DiMario("waiting"));
             Do("dialog OK");
             string s = Do("back");
             Assert.Contains("posizione [TextView] \"Posizione n°2\"", s);
