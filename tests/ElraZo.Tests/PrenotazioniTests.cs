@@ -6,8 +6,9 @@ namespace ElraZo.Tests
     public class PrenotazioniTests : AppTest
     {
         const string Eventi = "content://com.android.calendar/events";
-        // the seed's full SPINNING is on day 4, a day with none of Mario's bookings whatever the weekday and hour
-        static readonly DateTime GiornoPieno = DateTime.Today.AddDays(4), Dopodomani = DateTime.Today.AddDays(2);
+        // read when used, as the seed of each test is laid out: the full SPINNING is on day 4, a day with none of Mario's bookings
+        static DateTime GiornoPieno => DateTime.Today.AddDays(4);
+        static DateTime Dopodomani => DateTime.Today.AddDays(2);
 
         // Home → login → Prenotazioni, closing the dialogs on the way (login done, instalments).
         string Prenotazioni(string utente = "mario.rossi", string password = "Mario2024")
