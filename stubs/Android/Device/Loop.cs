@@ -10,13 +10,12 @@ namespace Android
     // One UI thread running posts in due order. Delays run on a clock the idle wait may move ahead (virtual time).
     internal static class Loop
     {
-        const int SettleMs = 20, ReplyMs = 1000;
+        const int SettleMs = 20;
         static readonly object gate = new object();
         static readonly List<(long Due, long Seq, int Gen, Action Action)> items = new List<(long, long, int, Action)>();
         static readonly Stopwatch clock = Stopwatch.StartNew();
         static readonly Thread thread;
-        static readonly HttpWatch watch;
-        static long seq, skip, lastActivity, replySeq = -1, replyAt;
+        static long seq, skip, lastActivity;
         static int http, pending;
         static bool running;
 
@@ -27,7 +26,7 @@ namespace Android
         {
             thread = new Thread(Run) { IsBackground = true, Name = "UI" };
             thread.Start();
-            watch = new HttpWatch();
+            new HttpWatch();
         }
 
         internal static bool OnUiThread
@@ -174,9 +173,7 @@ namespace Android
                 while (waited.ElapsedMilliseconds < capMillis)
                 {
                     long now = Now;
-                    // the caller of a finished HTTP request is still to resume until something new is posted (its continuation), for ReplyMs at most
-                    bool reading = replySeq == seq && clock.ElapsedMilliseconds - replyAt < ReplyMs;
-                    bool busy = running || (items.Count > 0 && items[0].Due <= now) || Context.Count > 0 || http > 0 || pending > 0 || reading;
+                    bool busy = running || (items.Count > 0 && items[0].Due <= now) || Context.Count > 0 || http > 0 || pending > 0;
                     long quiet = clock.ElapsedMilliseconds - lastActivity;
                     if (busy)
                     {
@@ -270,11 +267,6 @@ namespace Android
                 lock (gate)
                 {
                     http += e.EventName == "RequestStart" ? 1 : -1;
-                    if (e.EventName == "RequestStop")
-                    {
-                        replySeq = seq;
-                        replyAt = clock.ElapsedMilliseconds;
-                    }
                     Touch();
                 }
             }
