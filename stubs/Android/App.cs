@@ -86,6 +86,10 @@ namespace Android.App
         {
         }
 
+        protected internal virtual void OnDestroy()
+        {
+        }
+
         protected internal virtual void OnNewIntent(Intent intent)
         {
         }

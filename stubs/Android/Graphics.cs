@@ -17,6 +17,11 @@ namespace Android.Graphics
             return argb;
         }
 
+        public static Color Black
+        {
+            get { return new Color(unchecked((int)0xFF000000)); }
+        }
+
         public static Color LightGray
         {
             get { return new Color(unchecked((int)0xFFD3D3D3)); }

@@ -69,6 +69,31 @@ namespace ElraZo.Tests
         }
 
         [Fact]
+        public void CambioMembroConLaPasswordCambiataLaChiedeDiNuovo()
+        {
+            Entra();
+            Do("menu nav_cambiamembro");
+            Do("tap listaMembri 0");
+            Do("dialog Si");
+            Do("type editText1 Anna2024");
+            Do("tap button1");
+            Do("dialog Ok");
+            Do("menu nav_cambiamembro");
+            Do("tap membro_utente_principale");
+            Do("dialog Si");
+            Do("dialog Ok");
+            ServerReplacement.Data["users"].AsArray().First(u => (string)u["WebLogin"] == "anna.rossi")["Password"] = "Anna2025";
+            Do("menu nav_cambiamembro");
+            Do("tap listaMembri 0");
+            Assert.Contains("Non è stato possibile cambiare membro della famiglia", Do("dialog Si"));
+            Do("dialog Ok");
+            Do("tap listaMembri 0");
+            Assert.Contains("textView2 [TextView] \"anna.rossi\"", Do("dialog Si"));
+            Do("type editText1 Anna2025");
+            Assert.Contains("header_text [TextView] \"Rossi Anna\"", Do("tap button1"));
+        }
+
+        [Fact]
         public void CambioMembroProvaSoloLUltimoMembroScelto()
         {
             Entra();

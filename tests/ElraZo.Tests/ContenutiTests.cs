@@ -48,6 +48,19 @@ namespace ElraZo.Tests
         }
 
         [Fact]
+        public void LeNewsTornandoDalleNotificheSiAggiornanoComeNews()
+        {
+            Avvia();
+            Do("tap nav_contatti");
+            Do("start NotificheActivity");
+            Do("back");
+            Dati["news"].AsArray().RemoveAt(0);
+            string s = Do("menu reload");
+            Assert.Contains("lista [RecyclerView] 1 rows", s);
+            Assert.Contains("Chiusura per festività", s);
+        }
+
+        [Fact]
         public void OrarioDellaSettimanaEPerIlPersonaleGliIscritti()
         {
             var domenica = DateTime.Today.AddDays(7 - (int)DateTime.Today.DayOfWeek);

@@ -15,6 +15,14 @@ namespace ElraZo.Tests
         }
 
         [Fact]
+        public async Task APasswordWithSymbolsReachesTheServerAsTyped()
+        {
+            ElraZo.Server.ServerReplacement.Data["users"].AsArray().First(u => (string)u["WebLogin"] == "mario.rossi")["Password"] = "Mario+2024&";
+            await Service.PrendiAPPTOKEN();
+            Assert.Equal(ServiceResults.Success, await Funzioni.login("mario.rossi", "Mario+2024&"));
+        }
+
+        [Fact]
         public async Task LoginWithAWrongPasswordFails()
         {
             await Service.PrendiAPPTOKEN();

@@ -118,6 +118,34 @@ namespace ElraZo.Tests
         }
 
         [Fact]
+        public async Task PrenotazioneCorsiECategorieSenzaRispostaMostranoLErrore()
+        {
+            Prenotazioni();
+            Scegli(2, Dopodomani);
+            Do("tap corsiRV 0");
+            ServerReplacement.Data["tokens"].AsObject().Clear();
+            Assert.Contains("dialog \"Errore\"", Do("dialog Prenota"));
+            Do("dialog OK");
+            await Server.StopAsync();
+            Assert.DoesNotContain("Caricamento dei corsi in corso", Do("select spinnerServizi 0"));
+            Assert.Contains("Nessuno corso disponibile", Android.Device.Snackbars);
+            Do("back");
+            Assert.DoesNotContain("Caricamento dei dati in corso", Do("tap sfida"));
+            Assert.Empty(Android.Device.Errors);
+        }
+
+        [Fact]
+        public void ConLaSessioneScadutaLaListaDiAttesaMostraLErrore()
+        {
+            Prenotazioni();
+            Scegli(2, GiornoPieno);
+            Do("tap corsiRV 0");
+            ServerReplacement.Data["tokens"].AsObject().Clear();
+            Assert.Contains("dialog \"Errore\"", Do("dialog Aggiungimi nella lista di attesa"));
+            Assert.Empty(DiMario("waiting"));
+        }
+
+        [Fact]
         public void LezioneEntroDueOreNonSiCancella()
         {
             string s = Prenotazioni();

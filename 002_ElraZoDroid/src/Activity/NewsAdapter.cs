@@ -28,7 +28,7 @@ namespace ElraZo.Droid
         public const int REGALI_ACTIVITY = 9;
         public const int NOTIFICHE_ACTIVITY = 10;
 
-        public static int activity_type = 0;
+        public int activity_type = 0;
         private List<News> newsList;
         private List<Notifiche> notifiche;
         private Activity context;
@@ -98,8 +98,6 @@ namespace ElraZo.Droid
                 var notifica = notifiche[position];
                 newsHolder.nome.Text = !string.IsNullOrEmpty(notifica.NomeArticoloWP) ? Html.FromHtml(notifica.NomeArticoloWP).ToString() + "\n" + notifica.Messaggio : notifica.Messaggio;
                 newsHolder.data.Text = notifica.DataNotifica.ToString("D");
-
-                newsHolder.elimina.Click += (a, c) => { EliminaClick(this, position); };
             }
         }
 
@@ -111,7 +109,10 @@ namespace ElraZo.Droid
                 itemview = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.item_news, parent, false);
             else
                 itemview = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.item_news_notifiche, parent, false);
-            return new NewsAdapterHolder(itemview, OnItemClick);
+            var newsHolder = new NewsAdapterHolder(itemview, OnItemClick);
+            if (activity_type == NOTIFICHE_ACTIVITY)
+                newsHolder.elimina.Click += (a, c) => { EliminaClick(this, newsHolder.AdapterPosition); };
+            return newsHolder;
         }
     }
 }

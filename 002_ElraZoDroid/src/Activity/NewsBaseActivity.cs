@@ -25,7 +25,7 @@ namespace ElraZo.Droid
         private NewsAdapter adapter2;
         private List<News> newsList;
         private List<Notifiche> notifiche;
-        public static int activity_type = 0;
+        public int activity_type = 0;
         public const int NEWS_ACTIVITY = 1;
         public const int PROMOZIONI_ACTIVITY = 2;
         public const int FAQ_ACTIVITY = 3;

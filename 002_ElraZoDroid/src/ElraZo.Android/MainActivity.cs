@@ -906,7 +906,8 @@ namespace ElraZo.Droid
 				}
 				catch (Exception ex) { }
 			}
-			Config.alertRateShow = true;
+			if (rateLista != null)
+				Config.alertRateShow = true;
 		}
 
 		private void settaHome()
@@ -1235,7 +1236,7 @@ namespace ElraZo.Droid
 				});
 				alert.SetPositiveButton("Login", (senderAlert, args) =>
 				{
-					StartActivity(typeof(LoginActivity));
+					StartActivityForResult(typeof(LoginActivity), 1);
 					OverridePendingTransition(Resource.Animation.slide_in_right, Resource.Animation.slide_out_left);
 				});
 				alert.Create().Show();

@@ -322,7 +322,7 @@ namespace ElraZo.Droid
 
             AndroidX.AppCompat.App.AlertDialog.Builder alert = new AndroidX.AppCompat.App.AlertDialog.Builder(this);
             alert.SetTitle(title);
-            alert.SetMessage(response.Comment);
+            alert.SetMessage(response?.Comment);
             alert.SetPositiveButton("OK", (senderAlert, args) =>
             {
                 if (response != null && response.Successful == true)
@@ -353,7 +353,7 @@ namespace ElraZo.Droid
             string title;
             Service.Response<string> response = await Service.MettiListaDiAttesa(corsiLista[e]);
             title = "";
-            string message = response.Comment;
+            string message = response?.Comment;
             if (string.IsNullOrEmpty(message) && response != null && response.Successful == true)
             {
                 message = "Sei stato aggiunto alla lista di attesa";
@@ -456,6 +456,10 @@ namespace ElraZo.Droid
                 sospensioni = new List<Sospensioni>();
             }
             categorieCorsi = await Service.PrendiCategorieCorsi();
+            if (categorieCorsi == null)
+            {
+                categorieCorsi = new List<CategoriaCorso>();
+            }
             acquisti = await Service.PrendiServizi(Config.utenteCorrente.IDUtente.ToString(), Config.utenteCorrente.WebLogin);
             if (acquisti == null)
             {
@@ -525,6 +529,10 @@ namespace ElraZo.Droid
         {
             ProgressDialog progress = ProgressDialog.Show(this, "Attendere", "Caricamento dei dati in corso", true);
             serviziList = await Service.PrendiServizi(id);
+            if (serviziList == null)
+            {
+                serviziList = new List<Servizio>();
+            }
 
             List<string> items = new List<string>();
             items.Add("Tutti");
@@ -555,14 +563,14 @@ namespace ElraZo.Droid
             ProgressDialog progress = ProgressDialog.Show(this, "Attendere", "Caricamento dei corsi in corso", true);
             if (tutti == false)
             {
-                corsi = await Service.PrendiCorsi(idServizio, idCategoria, new DateTime(year, month, 1), 31);
+                corsi = await Service.PrendiCorsi(idServizio, idCategoria, new DateTime(year, month, 1), 31) ?? new List<Corso>();
             }
             else
             {
                 corsi.Clear();
                 foreach (Servizio s in serviziList)
                 {
-                    corsi.AddRange(await Service.PrendiCorsi(s.ServiceID, idCategoria, new DateTime(year, month, 1), 31));
+                    corsi.AddRange(await Service.PrendiCorsi(s.ServiceID, idCategoria, new DateTime(year, month, 1), 31) ?? new List<Corso>());
                 }
             }
 

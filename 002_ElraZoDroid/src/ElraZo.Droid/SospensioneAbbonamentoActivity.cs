@@ -49,6 +49,8 @@ namespace ElraZo.Droid
                 abbonamentiHolder.causale.Text = "Causale: " + servizio.Causale;
 
             abbonamentiHolder.descrizione.Text = servizio.DescrizioneLunga;
+            abbonamentiHolder.dal.Visibility = ViewStates.Visible;
+            abbonamentiHolder.al.Visibility = ViewStates.Visible;
             if (servizio.GetDataInizio().Length > 0)
                 abbonamentiHolder.dal.Text = "Dal: " + servizio.GetDataInizio();
             else

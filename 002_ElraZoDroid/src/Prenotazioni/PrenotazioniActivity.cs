@@ -230,7 +230,7 @@ namespace ElraZo.Droid
 
                  prenotazioni.Clear();
 
-                 prenotazioni.AddRange(list);
+                 prenotazioni.AddRange(list ?? new List<Corso>());
 
                  adapter.NotifyDataSetChanged();
             }
@@ -249,7 +249,7 @@ namespace ElraZo.Droid
 
                 servizi.Clear();
 
-                servizi.AddRange(list);
+                servizi.AddRange(list ?? new List<Acquisti>());
 
                 adapter2.NotifyDataSetChanged();
             }

@@ -194,6 +194,7 @@ namespace Android
                 {
                     stack.Remove(done);
                     done.Destroyed = true;
+                    Safely(done.OnDestroy);
                     dialogs.RemoveAll(d => d.Context == done);
                     if (done.Caller != null && done.RequestCode >= 0)
                     {

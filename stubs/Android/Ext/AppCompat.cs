@@ -258,18 +258,17 @@ namespace AndroidX.AppCompat.Widget
             }
         }
 
-        // The real binding calls this property Query; the app reads NewText.
         public class QueryTextSubmitEventArgs : EventArgs
         {
-            public QueryTextSubmitEventArgs(bool handled, string newText)
+            public QueryTextSubmitEventArgs(bool handled, string query)
             {
                 Handled = handled;
-                NewText = newText;
+                Query = query;
             }
 
             public bool Handled { get; set; }
 
-            public string NewText { get; }
+            public string Query { get; }
         }
     }
 }

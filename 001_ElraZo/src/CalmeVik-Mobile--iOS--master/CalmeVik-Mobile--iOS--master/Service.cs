@@ -59,7 +59,7 @@ namespace ElraZo
 			{
                 using (var client = new HttpClient())
                 {
-                    String url = string.Format(Config.BASEURL + "security/authenticate?login={0}&password={1}&companyID=2", username, password);
+                    String url = string.Format(Config.BASEURL + "security/authenticate?login={0}&password={1}&companyID=2", Uri.EscapeDataString(username), Uri.EscapeDataString(password));
 					client.DefaultRequestHeaders.Add("AppToken", Config.APPTOKEN);
                     var response = await client.GetAsync(url);
 
@@ -134,7 +134,7 @@ namespace ElraZo
 					String key1 = Funzioni.Md5(string.Format("{0}_{1}", Config.UtenteTS.UserID, username.ToLower()));
 					String key = Funzioni.Md5(key1);
 
-                    String url = string.Format(Config.BASEURLAPI + "Utente.aspx?username={0}&digest={1}", username, key);
+                    String url = string.Format(Config.BASEURLAPI + "Utente.aspx?username={0}&digest={1}", Uri.EscapeDataString(username), key);
                     var response = await client.GetAsync(url);
 
 					if (!response.IsSuccessStatusCode && response.StatusCode != System.Net.HttpStatusCode.OK)
@@ -170,7 +170,7 @@ namespace ElraZo
             {
                 using (var client = new HttpClient())
                 {
-                    String url = string.Format(Config.BASEURLAPI + "checkpwultimamodifica.aspx?username={0}", username);
+                    String url = string.Format(Config.BASEURLAPI + "checkpwultimamodifica.aspx?username={0}", Uri.EscapeDataString(username));
                     var response = await client.GetAsync(url);
 
 					if (!response.IsSuccessStatusCode && response.StatusCode != System.Net.HttpStatusCode.OK)
@@ -1431,7 +1431,10 @@ namespace ElraZo
                     var response = await client.GetAsync(url);
 
                     if (!response.IsSuccessStatusCode && response.StatusCode != System.Net.HttpStatusCode.OK)
+                    {
                         Config.Configuration = new AppConf();
+                        return;
+                    }
 
                     var responseString = await response.Content.ReadAsStringAsync();
 
@@ -1906,7 +1909,7 @@ namespace ElraZo
             {
                 using (var client = new HttpClient())
                 {
-                    String url = string.Format(Config.BASEURLAPI + "SearchUtenti.aspx?text={0}", text);
+                    String url = string.Format(Config.BASEURLAPI + "SearchUtenti.aspx?text={0}", Uri.EscapeDataString(text));
                     var response = await client.GetAsync(url);
 
                     if (!response.IsSuccessStatusCode && response.StatusCode != System.Net.HttpStatusCode.OK)
@@ -1941,7 +1944,7 @@ namespace ElraZo
 					String key1 = Funzioni.Md5(string.Format("{0}_{1}", Config.UtenteTS.UserID, username));
 					String key = Funzioni.Md5(key1);
 
-                    String url = string.Format(Config.BASEURLAPI + "Utente.aspx?username={0}&digest={1}", username, key);
+                    String url = string.Format(Config.BASEURLAPI + "Utente.aspx?username={0}&digest={1}", Uri.EscapeDataString(username), key);
                     var response = await client.GetAsync(url);
 
                     if (!response.IsSuccessStatusCode && response.StatusCode != System.Net.HttpStatusCode.OK)

@@ -15,6 +15,8 @@ namespace ElraZo.Droid
     public class VideoActivity : AppCompatActivity
     {
         private ImageView image;
+        private System.Timers.Timer timer;
+        private bool inCaricamento;
 
         protected override void OnCreate(Bundle savedInstanceState)
         {
@@ -27,14 +29,24 @@ namespace ElraZo.Droid
             UpdateTimer();
         }
 
+        protected override void OnDestroy()
+        {
+            timer.Dispose();
+            base.OnDestroy();
+        }
+
         private void UpdateTimer()
         {
-            var timer = new System.Timers.Timer();
+            timer = new System.Timers.Timer();
             timer.Elapsed += (a, b) => RunOnUiThread(async () =>
             {
+                if (inCaricamento)
+                    return;
+                inCaricamento = true;
                 var bytes = await Service.GetVideo();
                 var bmp = BitmapFactory.DecodeByteArray(bytes, 0, bytes.Length);
                 image.SetImageBitmap(bmp);
+                inCaricamento = false;
             }); ;
             timer.Interval = 100;
             timer.Start();

@@ -28,10 +28,10 @@ namespace ElraZo
         public static AppConf Configuration;
 
         public static string PRESENZA_ONLINE_CLOUD_LINK = "https://attendance-cloud.example/";
-        public static string PAGAMENTO_ABBONAMENTO_LINK = "http://gym-server.example:8084/Login.aspx?ReturnUrl=/Checkout.aspx?orderid=";
-        public static string PAGAMENTO_ABBONAMENTO_LINK_NEW = "http://gym-server.example:8084/Login.aspx?ReturnUrl=/Payments.aspx";
-        public static string CHECK_PW_ULTIMA_MODIFICA_LINK = "http://gym-server.example:8084/Login.aspx?";
-        public static string REMEMBER_PSW_LINK = "http://gym-server.example:8084/LostPassword.aspx";
+        public static string PAGAMENTO_ABBONAMENTO_LINK = "https://gym-server.example:8084/Login.aspx?ReturnUrl=/Checkout.aspx?orderid=";
+        public static string PAGAMENTO_ABBONAMENTO_LINK_NEW = "https://gym-server.example:8084/Login.aspx?ReturnUrl=/Payments.aspx";
+        public static string CHECK_PW_ULTIMA_MODIFICA_LINK = "https://gym-server.example:8084/Login.aspx?";
+        public static string REMEMBER_PSW_LINK = "https://gym-server.example:8084/LostPassword.aspx";
         public static string LOGIN_ACCEDI_WEBAFIT_JAVASCRIPT = @"
             var countTryLogin = 60;
             var countTryOpenAccedi = 60;
@@ -85,10 +85,10 @@ namespace ElraZo
                 var userPanel = document.getElementById(""user-panel"");
                 var userOverlay = document.getElementById(""user-overlay"");
                 if (userPanel || userOverlay) {{
-                    userPanel.classList.remove(""open"");
-                    userPanel.classList.remove(""logged"");
-                    userOverlay.classList.remove(""open"");
-                    userOverlay.classList.remove(""logged"");
+                    if (userPanel) userPanel.classList.remove(""open"");
+                    if (userPanel) userPanel.classList.remove(""logged"");
+                    if (userOverlay) userOverlay.classList.remove(""open"");
+                    if (userOverlay) userOverlay.classList.remove(""logged"");
                 }} else {{
                     tryCloseAccedi();
                 }}

@@ -667,6 +667,10 @@ namespace ElraZo.Droid
             {
                 viewHolder.data.SetTextColor(Android.Graphics.Color.Red);
             }
+            else
+            {
+                viewHolder.data.SetTextColor(Android.Graphics.Color.Black);
+            }
         }
 
         public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)

@@ -72,7 +72,7 @@ namespace ElraZo.Droid
 
             searchView.QueryTextSubmit += (object sender, SearchView.QueryTextSubmitEventArgs e) =>
             {
-                prendiIscritti(e.NewText);
+                prendiIscritti(e.Query);
             };
         }
 

@@ -69,6 +69,7 @@ namespace ElraZo.Droid
                  vh.istruttore.Visibility = ViewStates.Gone;
             } else
             {
+                vh.istruttore.Visibility = ViewStates.Visible;
                 vh.istruttore.Text = "Istruttore: " + k.Note;
             }
 

@@ -136,19 +136,24 @@ namespace ElraZo.Droid
         }
         private async void LoadMember(string userToLoad, string passwordoLoad)
         {
+            ProgressDialog progress = ProgressDialog.Show(this, "Attendere", "operazione in corso", true);
             try
             {
-                ProgressDialog progress = ProgressDialog.Show(this, "Attendere", "operazione in corso", true);
-
-                if (await Service.PrendiAUTHTOKEN(userToLoad,passwordoLoad) == ServiceResults.SUCCESS)
+                var token = Config.AUTHTOKEN;
+                var esito = await Service.PrendiAUTHTOKEN(userToLoad,passwordoLoad);
+                if (esito == ServiceResults.SUCCESS && await Service.PrendiInformazioniUtente(userToLoad, false) == ServiceResults.SUCCESS)
                 {
-                    if (await Service.PrendiInformazioniUtente(userToLoad, false) == ServiceResults.SUCCESS)
-                    {
-                        SaveUserPassword(userToLoad, passwordoLoad);
-                    }
+                    SaveUserPassword(userToLoad, passwordoLoad);
                 }
                 else
                 {
+                    Config.AUTHTOKEN = token;
+                    if (esito == ServiceResults.Fail)
+                    {
+                        var editor = PreferenceManager.GetDefaultSharedPreferences(this).Edit();
+                        editor.PutString("ListUserPassword", Newtonsoft.Json.JsonConvert.SerializeObject(LoadListUserPassword().FindAll(x => x.user != userToLoad)));
+                        editor.Commit();
+                    }
                     AlertDialog.Builder alert = new AlertDialog.Builder(this);
                     alert.SetTitle("Attenzione");
                     alert.SetMessage("Non è stato possibile cambiare membro della famiglia");
@@ -160,6 +165,7 @@ namespace ElraZo.Droid
                     return;
                 }
 
+                progress.Dismiss();
                 SetResult(Result.Ok);
                 Finish();
                 dialogFragmentLogin.Dismiss();
@@ -168,6 +174,7 @@ namespace ElraZo.Droid
             catch (Exception e)
             {
                 Console.WriteLine("LoadMember: " + e);
+                progress.Dismiss();
                 AlertDialog.Builder alert = new AlertDialog.Builder(this);
                 alert.SetTitle("Attenzione");
                 alert.SetMessage("Non è stato possibile effettuare il login con questo utente.");
