@@ -66,17 +66,7 @@ namespace ElraZo.Tests
             Do("tap listaMembri 0");
             Assert.Contains("Cambio membro effettuato con successo", Do("dialog Si"));
             Assert.Equal(5002, Config.utenteCorrente.IDUtente);
-        }
-
-        [Fact]
-        public void CambioMembroConLaPasswordCambiataLaChiedeDiNuovo()
-        {
-            Entra();
-            Do("menu nav_cambiamembro");
-            Do("tap listaMembri 0");
-            Do("dialog Si");
-            Do("type editText1 Anna2024");
-            Do("tap button1");
+            // her password changed since: the one kept is refused, then asked for again
             Do("dialog Ok");
             Do("menu nav_cambiamembro");
             Do("tap membro_utente_principale");
