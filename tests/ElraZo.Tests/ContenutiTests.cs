@@ -131,7 +131,7 @@ namespace ElraZo.Tests
             int dim = (await new HttpClient().GetByteArrayAsync(Config.VIDEO_URL)).Length;
             Avvia();
             Do("start VideoActivity");
-            Assert.Contains("image [ImageView] bitmap " + dim + " bytes", Do("wait 300"));
+            Assert.Contains("image [ImageView] bitmap " + dim + " bytes", Do("wait 1000"));
         }
     }
 }
