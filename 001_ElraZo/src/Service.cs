@@ -599,9 +599,7 @@ namespace ElraZo
 					if (string.IsNullOrWhiteSpace(responseString))
 						return null;
                                                                                
-					var temp = JsonConvert.DeserializeObject<Response<string>>(responseString);
-
-					return temp;
+					return JsonConvert.DeserializeObject<Response<string>>(responseString);
 				}
 			}
 
@@ -680,9 +678,7 @@ namespace ElraZo
                     if (string.IsNullOrWhiteSpace(responseString))
                         return null;
 
-                    var temp = JsonConvert.DeserializeObject<Response<string>>(responseString);
-
-                    return temp;
+                    return JsonConvert.DeserializeObject<Response<string>>(responseString);
                 }
             }
 
@@ -726,9 +722,7 @@ namespace ElraZo
 					if (string.IsNullOrWhiteSpace(responseString))
 						return null;
 
-					var temp = JsonConvert.DeserializeObject<Response<string>>(responseString);
-
-					return temp;
+					return JsonConvert.DeserializeObject<Response<string>>(responseString);
 				}
 			}
 
@@ -766,9 +760,7 @@ namespace ElraZo
 					if (string.IsNullOrWhiteSpace(responseString))
 						return null;
 
-					var temp = JsonConvert.DeserializeObject<Response<string>>(responseString);
-
-					return temp;
+					return JsonConvert.DeserializeObject<Response<string>>(responseString);
 				}
 			}
 
@@ -863,7 +855,7 @@ namespace ElraZo
 			{
 				using (var client = new HttpClient())
 				{
-					String url = string.Format(Config.BASEURLAPI + "PrenotazioniCategorieAttive.aspx");
+					String url = Config.BASEURLAPI + "PrenotazioniCategorieAttive.aspx";
 					var response = await client.GetAsync(url);
 
 					if (!response.IsSuccessStatusCode && response.StatusCode != System.Net.HttpStatusCode.OK)
@@ -1103,7 +1095,7 @@ namespace ElraZo
                 {
                     client.Timeout = TimeSpan.FromMilliseconds(5000);
 
-                    String url = string.Format(Config.BASEWORDPRESSPAPIBYID + id);
+                    String url = Config.BASEWORDPRESSPAPIBYID + id;
                     var response = await client.GetAsync(url);
 
                     if (!response.IsSuccessStatusCode && response.StatusCode != System.Net.HttpStatusCode.OK)
@@ -1114,8 +1106,7 @@ namespace ElraZo
                     if (string.IsNullOrWhiteSpace(responseString))
                         return null;
 
-                    var temp = JsonConvert.DeserializeObject<News>(responseString);
-                    return temp;
+                    return JsonConvert.DeserializeObject<News>(responseString);
                 }
             }
 
@@ -1132,7 +1123,7 @@ namespace ElraZo
                 using (var client = new HttpClient())
                 {
                     client.Timeout = TimeSpan.FromMilliseconds(5000);
-                    String url = string.Format(Config.BASEWORDPRESSPAPIBYID + id);
+                    String url = Config.BASEWORDPRESSPAPIBYID + id;
                     var response = await client.GetAsync(url);
 
                     if (!response.IsSuccessStatusCode && response.StatusCode != System.Net.HttpStatusCode.OK)
@@ -1160,7 +1151,7 @@ namespace ElraZo
                 using (var client = new HttpClient())
                 {
                     client.Timeout = TimeSpan.FromMilliseconds(5000);
-                    String url = string.Format(Config.BASEWORDPRESSPAPI + category);
+                    String url = Config.BASEWORDPRESSPAPI + category;
                     var response = await client.GetAsync(url);
 
                     if (!response.IsSuccessStatusCode && response.StatusCode != System.Net.HttpStatusCode.OK)
@@ -1171,8 +1162,7 @@ namespace ElraZo
                     if (string.IsNullOrWhiteSpace(responseString))
                         return null;
 
-                    var temp = JsonConvert.DeserializeObject<List<News>>(responseString);
-                    return temp;
+                    return JsonConvert.DeserializeObject<List<News>>(responseString);
                 }
             }
 
@@ -1189,7 +1179,7 @@ namespace ElraZo
                 using (var client = new HttpClient())
                 {
                     client.Timeout = TimeSpan.FromMilliseconds(5000);
-                    String url = string.Format(Config.BASEWORDPRESSPAPI + Idcategory.ToString());
+                    String url = Config.BASEWORDPRESSPAPI + Idcategory;
                     var response = await client.GetAsync(url);
 
                     if (!response.IsSuccessStatusCode && response.StatusCode != System.Net.HttpStatusCode.OK)
@@ -1200,8 +1190,7 @@ namespace ElraZo
                     if (string.IsNullOrWhiteSpace(responseString))
                         return null;
                      
-                    var temp = JsonConvert.DeserializeObject<List<News>>(responseString);
-                    return temp;
+                    return JsonConvert.DeserializeObject<List<News>>(responseString);
                 }
             }
 
@@ -1213,42 +1202,42 @@ namespace ElraZo
 
         public static async Task<List<News>> PrendiNews()
         {
-            return await PrendiWPContent(Convert.ToInt32(91));
+            return await PrendiWPContent(91);
         }
 
         public static async Task<List<News>> PrendiPromozioni()
         {
-            return await PrendiWPContent(Convert.ToInt32(92));
+            return await PrendiWPContent(92);
         }
 
         public static async Task<List<News>> PrendiIstruttori()
         {
-            return await PrendiWPContent(Convert.ToInt32(96));
+            return await PrendiWPContent(96);
         }
 
         public static async Task<List<News>> PrendiInfoCorsi()
         {
-            return await PrendiWPContent(Convert.ToInt32(97));
+            return await PrendiWPContent(97);
         }
 
         public static async Task<List<News>> PrendiFaq()
         {
-            return await PrendiWPContent(Convert.ToInt32(95));
+            return await PrendiWPContent(95);
         }
 
         public static async Task<List<News>> PrendiConvenzioni()
         {
-            return await PrendiWPContent(Convert.ToInt32(94));
+            return await PrendiWPContent(94);
         }
 
         public static async Task<List<News>> PrendiInfoInterne()
         {
-            return await PrendiWPContent(Convert.ToInt32(98));
+            return await PrendiWPContent(98);
         }
 
         public static async Task<List<News>> PrendiRegolamenti()
         {
-            return await PrendiWPContent(Convert.ToInt32(93));
+            return await PrendiWPContent(93);
         }
          
         public static async Task<List<News>> PrendiRegali()
@@ -1427,7 +1416,7 @@ namespace ElraZo
             {                
                 using (var client = new HttpClient())
                 {
-                    String url = string.Format(Config.BASEURL_BACKEND + "GetAppConfig");
+                    String url = Config.BASEURL_BACKEND + "GetAppConfig";
                     var response = await client.GetAsync(url);
 
                     if (!response.IsSuccessStatusCode && response.StatusCode != System.Net.HttpStatusCode.OK)
@@ -1466,7 +1455,7 @@ namespace ElraZo
             {
                 using (var client = new HttpClient())
                 {
-                    String url = string.Format(Config.BASEURLAPI + "GetSezioneByCode.aspx?codice=" + code);
+                    String url = Config.BASEURLAPI + "GetSezioneByCode.aspx?codice=" + code;
                     var response = await client.GetAsync(url);
 
                     if (!response.IsSuccessStatusCode && response.StatusCode != System.Net.HttpStatusCode.OK)
@@ -1652,7 +1641,7 @@ namespace ElraZo
             {
                 using (var client = new HttpClient())
                 {
-                    String url = string.Format(Config.BASEURLAPI + "GetPushList.aspx");
+                    String url = Config.BASEURLAPI + "GetPushList.aspx";
                     var response = await client.GetAsync(url);
 
 					if (!response.IsSuccessStatusCode && response.StatusCode != System.Net.HttpStatusCode.OK)
@@ -1664,9 +1653,7 @@ namespace ElraZo
 					if (string.IsNullOrWhiteSpace(responseString))
 						return new List<Notifiche>();
 
-					var temp = JsonConvert.DeserializeObject<List<Notifiche>>(responseString);
-
-					return temp;
+					return JsonConvert.DeserializeObject<List<Notifiche>>(responseString);
 				}
             }
 
@@ -1682,7 +1669,7 @@ namespace ElraZo
             {
                 using (var client = new HttpClient())
                 {
-                    String url = string.Format(Config.BASEURLAPI + "GetOrariReception.aspx");
+                    String url = Config.BASEURLAPI + "GetOrariReception.aspx";
                     var response = await client.GetAsync(url);
 
 					if (!response.IsSuccessStatusCode && response.StatusCode != System.Net.HttpStatusCode.OK)
@@ -1693,9 +1680,7 @@ namespace ElraZo
 					if (string.IsNullOrWhiteSpace(responseString))
 						return new OrariReception();
 
-					var temp = JsonConvert.DeserializeObject<OrariReception>(responseString);
-
-					return temp;
+					return JsonConvert.DeserializeObject<OrariReception>(responseString);
 				}
             }
 
@@ -1711,12 +1696,12 @@ namespace ElraZo
 			{
 				using (var client = new HttpClient())
 				{
-					String url = string.Format(Config.BASEURLAPI 
+					String url = Config.BASEURLAPI 
                         + "UpdatePushUtenti.aspx?token=" + token
 						+ "&username=" + Config.utenteCorrente.Cognome + " " + Config.utenteCorrente.Nome
 						+ "&osName=" + osName
 						+ "&osVersion=" + osVersion
-						+ "&idUtente=" + Config.utenteCorrente.IDUtente.ToString());
+						+ "&idUtente=" + Config.utenteCorrente.IDUtente.ToString();
 					var response = await client.GetAsync(url);
 
 					if (!response.IsSuccessStatusCode)
@@ -1740,8 +1725,8 @@ namespace ElraZo
             {
                 using (var client = new HttpClient())
                 {
-                    String url = string.Format(Config.BASEURLAPI
-                        + "UpdateUtentiPushBadge.aspx?token=" + token);
+                    String url = Config.BASEURLAPI
+                        + "UpdateUtentiPushBadge.aspx?token=" + token;
                     var response = await client.GetAsync(url);
 
                     if (!response.IsSuccessStatusCode)
@@ -1766,8 +1751,8 @@ namespace ElraZo
             {
                 using (var client = new HttpClient())
                 {
-                    String url = string.Format(Config.BASEURLAPI 
-					    + "GetOmaggi.aspx?");
+                    String url = Config.BASEURLAPI 
+					    + "GetOmaggi.aspx?";
                     var response = await client.GetAsync(url);
 
 					if (!response.IsSuccessStatusCode && response.StatusCode != System.Net.HttpStatusCode.OK)
@@ -1778,9 +1763,7 @@ namespace ElraZo
 					if (string.IsNullOrWhiteSpace(responseString))
 						return new List<Service.Omaggio>();
                                                    
-					var temp = JsonConvert.DeserializeObject<List<Service.Omaggio>>(responseString);
-
-					return temp;
+					return JsonConvert.DeserializeObject<List<Service.Omaggio>>(responseString);
 				}
             }
 
@@ -1984,8 +1967,7 @@ namespace ElraZo
                     if (string.IsNullOrWhiteSpace(responseString))
                         return new List<Documento>();
 
-                    var temp = JsonConvert.DeserializeObject<List<Service.Documento>>(responseString);
-                    return temp;
+                    return JsonConvert.DeserializeObject<List<Service.Documento>>(responseString);
                 }
             }
 
@@ -2013,9 +1995,7 @@ namespace ElraZo
 					if (string.IsNullOrWhiteSpace(responseString))
 						return new List<Gettone>();
 
-					var temp = JsonConvert.DeserializeObject<List<Gettone>>(responseString);
-
-					return temp;
+					return JsonConvert.DeserializeObject<List<Gettone>>(responseString);
 				}
 			}
 
@@ -2031,19 +2011,19 @@ namespace ElraZo
 			{
 				using (var client = new HttpClient())
 				{
-					String url = string.Format(Config.VIDEO_URL);
+					String url = Config.VIDEO_URL;
 
 					var response = await client.GetAsync(url);
 
 					if (!response.IsSuccessStatusCode && response.StatusCode != System.Net.HttpStatusCode.OK)
 						return new byte[0];
 
-					var responseString = await response.Content.ReadAsByteArrayAsync(); 
+					var responseBytes = await response.Content.ReadAsByteArrayAsync(); 
 
-					if (responseString == null || responseString.Length == 0)
+					if (responseBytes == null || responseBytes.Length == 0)
 						return new byte[0];
 
-					return responseString;
+					return responseBytes;
 				}
 			}
 
@@ -2116,18 +2096,18 @@ namespace ElraZo
 				{
                     var startDateStr = startDate.ToString("s");
                     var endDateStr = endDate.ToString("s");
-                    var responseString = Config.BASEURLAPI + string.Format("ListaAttesaPosizione.aspx?IdUtente={0}&IdPrenotazione={1}&startDate={2}&endDate={3}", Config.utenteCorrente.IDUtente, idPrenotazione, startDateStr, endDateStr);
-					var response = await client.GetAsync(responseString);
+                    var url = Config.BASEURLAPI + string.Format("ListaAttesaPosizione.aspx?IdUtente={0}&IdPrenotazione={1}&startDate={2}&endDate={3}", Config.utenteCorrente.IDUtente, idPrenotazione, startDateStr, endDateStr);
+					var response = await client.GetAsync(url);
 
 					if (!response.IsSuccessStatusCode && response.StatusCode != System.Net.HttpStatusCode.OK)
 						return 0;
 
-					var temp = await response.Content.ReadAsStringAsync();
+					var responseString = await response.Content.ReadAsStringAsync();
 
-					if (string.IsNullOrWhiteSpace(temp))
+					if (string.IsNullOrWhiteSpace(responseString))
 						return 0;
 
-                    return Convert.ToInt32(temp);
+                    return Convert.ToInt32(responseString);
 				}
 			}
 

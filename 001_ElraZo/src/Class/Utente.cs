@@ -28,7 +28,7 @@ namespace ElraZo
 
         public bool IsReceptionist()
         {
-            if (IDCategoriaUtente == 48)
+            if (IDCategoriaUtente == Config.RECEPTIONIST)
                 return true;
 
             return false;
@@ -36,7 +36,7 @@ namespace ElraZo
 
         public bool IsPersonaleEnergy()
         {
-            if (IDCategoriaUtente == 29)
+            if (IDCategoriaUtente == Config.PERSONALE_ENERGY)
                 return true;
             return false;
         }

@@ -644,7 +644,7 @@ namespace ElraZo.Droid
 		{
 			Config.utente.WebPassword = mSharedPrefs.GetString("Password", "");
 			await Service.PrendiInformazioniUtente(Config.utente.WebLogin,true);
-			if (Config.utente.IDCategoriaUtente == 29 ||  Config.utente.IsReceptionist() || Config.UTENTE_RECEPTIONIST)
+			if (Config.utente.IDCategoriaUtente == Config.PERSONALE_ENERGY ||  Config.utente.IsReceptionist() || Config.UTENTE_RECEPTIONIST)
 			{
 				Avvia(typeof(AmministrazioneMenuActivity));
 			}

@@ -67,7 +67,7 @@ namespace ElraZo.Droid
                 if (Config.Login)
                 {
 
-                    if (Config.utente.IDCategoriaUtente == 29)
+                    if (Config.utente.IDCategoriaUtente == Config.PERSONALE_ENERGY)
                     {
 
                         Intent i = new Intent(this, typeof(DettaglioIscrittiActivity));

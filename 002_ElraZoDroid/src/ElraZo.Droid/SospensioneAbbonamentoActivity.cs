@@ -61,7 +61,7 @@ namespace ElraZo.Droid
             else
                 abbonamentiHolder.al.Visibility = ViewStates.Gone;
 
-            abbonamentiHolder.giorni.Text = "Giorni effettivi sospesi: " + servizio.GetGiorniRimanenti();
+            abbonamentiHolder.giorni.Text = "Giorni effettivi sospesi: " + servizio.GetGiorniSospesi();
             abbonamentiHolder.inizioAbb.Text = "Inizio abbonamento: " + servizio.GetDataInizioAbb();
             abbonamentiHolder.fineAbb.Text = "Fine abbonamento: " + servizio.GetDataFineAbb();
             abbonamentiHolder.fineOrigine.Text = "Fine abbonamento in origine: " + servizio.GetDataFineOrigineAbb();

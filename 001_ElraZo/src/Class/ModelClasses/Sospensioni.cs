@@ -110,13 +110,13 @@ namespace ElraZo
             return Funzioni.ParseDate(DataFine);
         }
 
-        public int GetGiorniRimanenti()
+        public int GetGiorniSospesi()
         {
             try
             {
                 DateTime dt = Funzioni.ParseDate(DataInizio);
-                TimeSpan now = Funzioni.ParseDate(DataFine) - dt;
-                return (int)now.TotalDays;
+                TimeSpan durata = Funzioni.ParseDate(DataFine) - dt;
+                return (int)durata.TotalDays;
             }
             catch (Exception e)
             {
