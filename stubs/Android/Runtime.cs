@@ -16,8 +16,7 @@ namespace Android.Runtime
         TransferLocalRef = 1,
     }
 
-    // AllowMultiple: WeekPagerAdapter puts two on one property (the real attribute does not allow it).
-    [AttributeUsage(AttributeTargets.Class | AttributeTargets.Interface | AttributeTargets.Method | AttributeTargets.Property | AttributeTargets.Field | AttributeTargets.Constructor, AllowMultiple = true)]
+    [AttributeUsage(AttributeTargets.Class | AttributeTargets.Interface | AttributeTargets.Method | AttributeTargets.Property | AttributeTargets.Field | AttributeTargets.Constructor, AllowMultiple = false)]
     public sealed class RegisterAttribute : Attribute
     {
         public RegisterAttribute(string name)

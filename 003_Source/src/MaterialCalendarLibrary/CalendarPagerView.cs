@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using Android.Runtime;
 using Android.Views;
-using Com.Prolificinteractive.Materialcalendarview;
 using Com.Prolificinteractive.Materialcalendarview.Format;
 using Java.Lang;
 using Java.Util;

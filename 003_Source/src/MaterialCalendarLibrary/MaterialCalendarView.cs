@@ -8,7 +8,6 @@ using Android.Views;
 using Android.Graphics.Drawables;
 using Android.Util;
 using Android.Widget;
-using Com.Prolificinteractive.Materialcalendarview;
 using Com.Prolificinteractive.Materialcalendarview.Format;
 
 

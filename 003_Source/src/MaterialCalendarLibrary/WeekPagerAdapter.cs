@@ -138,8 +138,8 @@ namespace MaterialCalendarLibrary
       static IntPtr id_setShowOtherDates_I;
       // Metadata.xml XPath method reference: path="/api/package[@name='com.prolificinteractive.materialcalendarview']/class[@name='WeekPagerAdapter']/method[@name='getShowOtherDates' and count(parameter)=0]"
       // Metadata.xml XPath method reference: path="/api/package[@name='com.prolificinteractive.materialcalendarview']/class[@name='WeekPagerAdapter']/method[@name='setShowOtherDates' and count(parameter)=1 and parameter[1][@type='int']]"
-      [Register ("getShowOtherDates", "()I", "GetGetShowOtherDatesHandler"), Register ("setShowOtherDates", "(I)V", "GetSetShowOtherDates_IHandler")]
       public override int ShowOtherDates {
+          [Register ("getShowOtherDates", "()I", "GetGetShowOtherDatesHandler")]
           get {
               if (id_getShowOtherDates == IntPtr.Zero)
                   id_getShowOtherDates = JNIEnv.GetMethodID (class_ref, "getShowOtherDates", "()I");
@@ -152,6 +152,7 @@ namespace MaterialCalendarLibrary
               } finally {
               }
           }
+          [Register ("setShowOtherDates", "(I)V", "GetSetShowOtherDates_IHandler")]
           set {
           }
       }
