@@ -1,0 +1,62 @@
+using System;
+using System.Collections.Generic;
+using Android.App;
+using Android.Content;
+using Android.OS;
+using Android.Views;
+using Android.Widget;
+using AndroidX.AppCompat.App;
+using AndroidX.RecyclerView.Widget;
+using AndroidX.VectorDrawable.Graphics.Drawable;
+using Java.Lang;
+using MaterialCalendarLibrary;
+
+namespace ElraZo.Droid
+{
+    [Activity(Exported = false, Label = "Pagamento Rate", Theme = "@style/AppTheme", ScreenOrientation = Android.Content.PM.ScreenOrientation.Portrait)]
+    public class PagamentoRateActivity : AppCompatActivity
+    {
+        Android.Webkit.WebView wv;
+
+        protected override void OnCreate(Bundle savedInstanceState)
+        {
+            if ((int)Android.OS.Build.VERSION.SdkInt >= 21)
+            {
+                Window.AddFlags(WindowManagerFlags.DrawsSystemBarBackgrounds);
+            }
+
+            base.OnCreate(savedInstanceState);
+            SetContentView(Resource.Layout.BustaPrezzoLayout);
+            SupportActionBar.SetDisplayHomeAsUpEnabled(true);
+
+            this.wv = FindViewById<Android.Webkit.WebView>(Resource.Id.bustaPrezzoHtml);
+
+            this.wv.SetWebViewClient(CreaClient());
+            this.wv.SetWebChromeClient(new ChromeClient());
+            this.wv.Settings.JavaScriptEnabled = true;
+            this.wv.Settings.DomStorageEnabled = true;
+            this.wv.Settings.SetAppCacheEnabled(true);
+            this.wv.Settings.SetLayoutAlgorithm(Android.Webkit.WebSettings.LayoutAlgorithm.SingleColumn);
+            this.wv.LoadUrl(Url);
+        }
+
+        protected virtual string Url => Config.PAGAMENTO_ABBONAMENTO_LINK_INFORYOU;
+
+        protected virtual Android.Webkit.WebViewClient CreaClient() => new Client(this);
+
+        public override void OnBackPressed()
+        {
+            base.OnBackPressed();
+            this.OverridePendingTransition(Resource.Animation.animation_enter, Resource.Animation.animation_leave);
+        }
+        public override bool OnOptionsItemSelected(Android.Views.IMenuItem item)
+        {
+            if (item.ItemId == 16908332)
+            {
+                this.OnBackPressed();
+            }
+
+            return true;
+        }
+    }
+}

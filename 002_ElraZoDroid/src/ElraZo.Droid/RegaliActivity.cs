@@ -1,0 +1,94 @@
+using System;
+using System.Collections.Generic;
+using Android.App;
+using Android.Content;
+using Android.OS;
+using Android.Views;
+using Android.Widget;
+using AndroidX.AppCompat.App;
+using AndroidX.RecyclerView.Widget;
+using AndroidX.VectorDrawable.Graphics.Drawable;
+using Java.Lang;
+using MaterialCalendarLibrary;
+
+namespace ElraZo.Droid
+{
+    [Activity(Exported = false, Label = "Regali", Theme = "@style/AppTheme", ScreenOrientation = Android.Content.PM.ScreenOrientation.Portrait)]
+    public class RegaliActivity : AppCompatActivity
+    {
+        List<string> omaggi = new List<string>();
+        string nome_omaggio = "";
+
+        AndroidX.AppCompat.Widget.AppCompatSpinner regali;
+        EditText codice;
+        Button utilizza;
+
+
+        protected override void OnCreate(Bundle savedInstanceState)
+        {
+            if ((int)Android.OS.Build.VERSION.SdkInt >= 21)
+            {
+                Window.AddFlags(WindowManagerFlags.DrawsSystemBarBackgrounds);
+            }
+
+            base.OnCreate(savedInstanceState);
+            SetContentView(Resource.Layout.RegaliLayout);
+
+            this.regali = FindViewById<AndroidX.AppCompat.Widget.AppCompatSpinner>(Resource.Id.regali_chosing);
+            this.codice = FindViewById<EditText>(Resource.Id.codiceEdittext);
+            this.utilizza = FindViewById<Button>(Resource.Id.utilizzaButton);
+
+            this.utilizza.Click += (a, c) =>
+            {
+                if (this.codice.Text.Length > 0)
+                {
+                    AndroidX.AppCompat.App.AlertDialog.Builder alert = new AndroidX.AppCompat.App.AlertDialog.Builder(this);
+                    alert.SetTitle("Regali");
+                    alert.SetMessage("Sei sicuro di voler utilizzare il codice regalo?");
+                    alert.SetNegativeButton("NO", (sender, e) =>
+                    {
+                    });
+                    alert.SetPositiveButton("OK", async (senderAlert, args) =>
+                    {
+                        ISharedPreferences prefsFCM = Android.Preferences.PreferenceManager.GetDefaultSharedPreferences(this);
+                        var s = prefsFCM.GetString("GCM_REGISTRATION_TOKEN", "");
+                        var f = await Service.SetRegali(this.codice.Text, s, nome_omaggio, Config.utenteCorrente.Nome + " " + Config.utenteCorrente.Cognome, Config.utenteCorrente.WebLogin, "AND", Config.utenteCorrente.IDUtente.ToString());
+
+                        AndroidX.AppCompat.App.AlertDialog.Builder alert1 = new AndroidX.AppCompat.App.AlertDialog.Builder(this);
+                        alert1.SetTitle("Regali");
+                        alert1.SetMessage(f);
+                        alert1.SetNegativeButton("OK", (sender, e) => { });
+                        alert1.Create().Show();
+                    });
+                    alert.Create().Show();
+
+                }
+            };
+
+            this.GetOmaggi();
+        }
+
+        private async void GetOmaggi()
+        {
+            var var = await Service.GetOmaggi();
+
+            if ((var != null) && (var.Count > 0))
+            {
+                foreach (Service.Omaggio omaggio in var)
+                {
+                    this.omaggi.Add(omaggio.tipo_regalo);
+                }
+            }
+
+            var adapter = new ArrayAdapter<string>(this, Android.Resource.Layout.SimpleSpinnerItem, this.omaggi.ToArray());
+            adapter.SetDropDownViewResource(Android.Resource.Layout.SimpleSpinnerDropDownItem);
+            this.regali.Adapter = adapter;
+            regali.ItemSelected += new System.EventHandler<Android.Widget.AdapterView.ItemSelectedEventArgs>(spinner_ItemSelected);
+        }
+
+        void spinner_ItemSelected(object sender, Android.Widget.AdapterView.ItemSelectedEventArgs e)
+        {
+            nome_omaggio = omaggi[e.Position];
+        }
+    }
+}
