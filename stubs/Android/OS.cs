@@ -6,8 +6,10 @@ namespace Android.OS
 {
     public enum BuildVersionCodes
     {
+        Kitkat = 19,
         Lollipop = 21,
         M = 23,
+        O = 26,
         Q = 29,
     }
 

@@ -27,7 +27,7 @@ namespace ElraZo.Droid
 
         protected override void OnCreate(Bundle savedInstanceState)
         {
-            if ((int)Build.VERSION.SdkInt >= 21)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.Lollipop)
             {
                 this.Window.AddFlags(WindowManagerFlags.DrawsSystemBarBackgrounds);
             }

@@ -8,7 +8,7 @@ namespace ElraZo.Droid
 {
     public class AbbonamentiAdapter : RecyclerView.Adapter
     {
-        List<Abbonamento> servizi;
+        List<Abbonamento> abbonamenti;
 
         public event EventHandler<int> ItemClick;
         void OnItemClick(int position)
@@ -17,25 +17,25 @@ namespace ElraZo.Droid
                 ItemClick(this, position);
         }
 
-        public AbbonamentiAdapter(List<Abbonamento> servizi)
+        public AbbonamentiAdapter(List<Abbonamento> abbonamenti)
         {
-            this.servizi = servizi;
+            this.abbonamenti = abbonamenti;
         }
 
         public override int ItemCount
         {
-            get { return servizi.Count; }
+            get { return abbonamenti.Count; }
         }
 
         public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)
         {
             var vh = holder as AbbonamentiAdapterHolder;
-            Abbonamento ServizioSede = servizi[position];
+            Abbonamento abbonamento = abbonamenti[position];
 
-            vh.nome.Text = ServizioSede.NomeAbbonamento;
-            vh.descrizione.Text = ServizioSede.DescrizioneLunga;
-            vh.dal.Text = "Dal: " + ServizioSede.GetDataInizioAbb();
-            vh.al.Text = "Al: " + ServizioSede.DataFineAbb;
+            vh.nome.Text = abbonamento.NomeAbbonamento;
+            vh.descrizione.Text = abbonamento.DescrizioneLunga;
+            vh.dal.Text = "Dal: " + abbonamento.GetDataInizioAbb();
+            vh.al.Text = "Al: " + abbonamento.DataFineAbb;
         }
 
         public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)

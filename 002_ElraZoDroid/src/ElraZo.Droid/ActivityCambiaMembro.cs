@@ -113,7 +113,7 @@ namespace ElraZo.Droid
                     }
                     else
                     {
-                        LoadMember(username, dialogFragmentLogin.password.Text.ToString());
+                        LoadMember(username, dialogFragmentLogin.password.Text);
                     }
                 };
 
@@ -134,16 +134,16 @@ namespace ElraZo.Droid
                 Dialog dialog = alert.Show();
             }
         }
-        private async void LoadMember(string userToLoad, string passwordoLoad)
+        private async void LoadMember(string userToLoad, string passwordToLoad)
         {
             ProgressDialog progress = ProgressDialog.Show(this, "Attendere", "operazione in corso", true);
             try
             {
                 var token = Config.AUTHTOKEN;
-                var esito = await Service.PrendiAUTHTOKEN(userToLoad,passwordoLoad);
+                var esito = await Service.PrendiAUTHTOKEN(userToLoad,passwordToLoad);
                 if (esito == ServiceResults.SUCCESS && await Service.PrendiInformazioniUtente(userToLoad, false) == ServiceResults.SUCCESS)
                 {
-                    SaveUserPassword(userToLoad, passwordoLoad);
+                    SaveUserPassword(userToLoad, passwordToLoad);
                 }
                 else
                 {
@@ -196,13 +196,13 @@ namespace ElraZo.Droid
                             return;
 
                 lista.Add(new UserPassword() { user = userToSave, password = passwordToSave });
-                string Xlista = Newtonsoft.Json.JsonConvert.SerializeObject(lista);
+                string json = Newtonsoft.Json.JsonConvert.SerializeObject(lista);
 
                 var preferences = PreferenceManager.GetDefaultSharedPreferences(this);
                 var editor = preferences.Edit();
 
 
-                editor.PutString("ListUserPassword", Xlista);
+                editor.PutString("ListUserPassword", json);
                 editor.Commit();
 
             }
@@ -225,8 +225,7 @@ namespace ElraZo.Droid
                 var load = preferences.GetString("ListUserPassword", null);
                 if (String.IsNullOrEmpty(load) || String.IsNullOrWhiteSpace(load))
                     return new List<UserPassword>();
-                List<UserPassword> lista = Newtonsoft.Json.JsonConvert.DeserializeObject<List<UserPassword>>(load);
-                return lista;
+                return Newtonsoft.Json.JsonConvert.DeserializeObject<List<UserPassword>>(load);
             }
             catch (Exception e)
             {

@@ -24,7 +24,7 @@ namespace ElraZo.Droid
 
         protected override void OnCreate(Bundle savedInstanceState)
         {
-            if ((int)Build.VERSION.SdkInt >= 21)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.Lollipop)
             {
                 Window.AddFlags(WindowManagerFlags.DrawsSystemBarBackgrounds);
 
@@ -135,7 +135,7 @@ namespace ElraZo.Droid
 
         public override bool OnOptionsItemSelected(IMenuItem item)
         {
-            if (item.ItemId == 16908332)
+            if (item.ItemId == Android.Resource.Id.Home)
             {
                 OnBackPressed();
             }

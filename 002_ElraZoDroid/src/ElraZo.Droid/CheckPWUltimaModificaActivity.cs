@@ -25,7 +25,7 @@ namespace ElraZo.Droid
 
         protected override void OnCreate(Bundle savedInstanceState)
         {
-            if ((int)Build.VERSION.SdkInt >= 21)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.Lollipop)
             {
                 Window.AddFlags(WindowManagerFlags.DrawsSystemBarBackgrounds);
             }
@@ -85,7 +85,7 @@ namespace ElraZo.Droid
             {
                 ISharedPreferences prefs = PreferenceManager.GetDefaultSharedPreferences(Context);
 
-                if ((int)Android.OS.Build.VERSION.SdkInt >= 19)
+                if (Android.OS.Build.VERSION.SdkInt >= Android.OS.BuildVersionCodes.Kitkat)
                     view.EvaluateJavascript(
                         string.Format(Config.LOGIN_ACCEDI_WEBAFIT_JAVASCRIPT, EscapeJavascriptString(Password), EscapeJavascriptString(User)),
                             null

@@ -36,7 +36,7 @@ namespace ElraZo.Droid
             {
                 ISharedPreferences prefs = PreferenceManager.GetDefaultSharedPreferences(Context);
 
-                if ((int)Build.VERSION.SdkInt >= 19)
+                if (Build.VERSION.SdkInt >= BuildVersionCodes.Kitkat)
                     view.EvaluateJavascript(
                         string.Format(Script, 
                         EscapeJavascriptString(prefs.GetString("Password", "")), 

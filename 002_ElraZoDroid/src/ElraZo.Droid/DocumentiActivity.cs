@@ -26,7 +26,7 @@ namespace ElraZo.Droid
 
         protected override void OnCreate(Bundle savedInstanceState)
         {
-            if ((int)Build.VERSION.SdkInt >= 21)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.Lollipop)
             {
                 Window.AddFlags(WindowManagerFlags.DrawsSystemBarBackgrounds);
             }
@@ -44,7 +44,7 @@ namespace ElraZo.Droid
             lista.SetAdapter(adapter);
 
             SupportActionBar.SetDisplayHomeAsUpEnabled(true);
-            prendiIscritti();
+            prendiDocumenti();
 
             adapter.ItemClick += (sender, e) => {
                 try
@@ -59,7 +59,7 @@ namespace ElraZo.Droid
             }; ;
         }
 
-        private async void prendiIscritti()
+        private async void prendiDocumenti()
         {
             List<Service.Documento> documenti = await Service.GetDocumenti();
             this.documenti.Clear();

@@ -12,7 +12,7 @@ namespace ElraZo.Droid
 {
     public class GettoneAdapter : RecyclerView.Adapter
     {
-        private List<ElraZo.Model.Gettone> servizi;
+        private List<ElraZo.Model.Gettone> gettoni;
 
         public event EventHandler<int> ItemClick;
 
@@ -21,22 +21,22 @@ namespace ElraZo.Droid
             ItemClick?.Invoke(this, position);
         }
 
-        public GettoneAdapter(List<ElraZo.Model.Gettone> servizi)
+        public GettoneAdapter(List<ElraZo.Model.Gettone> gettoni)
         {
-            this.servizi = servizi;
+            this.gettoni = gettoni;
         }
 
-        public override int ItemCount => servizi.Count;
+        public override int ItemCount => gettoni.Count;
 
         public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)
         {
             GettoneAdapterHolder viewHolder = holder as GettoneAdapterHolder;
-            ElraZo.Model.Gettone sos = servizi[position];
-            viewHolder.nome.Text = sos.NomeCategoria+" - "+ sos.NomeGettone;
-            viewHolder.descrizione.Text = "Dal: "+ sos.DataInizio.ToString("d") + " Al: " + sos.DataFine.ToString("d");
-            viewHolder.attivazione.Text = "Gettoni totali: "+ sos.GettoniTotale.ToString();
-            viewHolder.dal.Text = "Gettoni usati: " + sos.GettoniUsati.ToString();
-            viewHolder.al.Text = "Gettoni rimanenti: " + sos.GettoniRimanenti.ToString();
+            ElraZo.Model.Gettone gettone = gettoni[position];
+            viewHolder.nome.Text = gettone.NomeCategoria+" - "+ gettone.NomeGettone;
+            viewHolder.descrizione.Text = "Dal: "+ gettone.DataInizio.ToString("d") + " Al: " + gettone.DataFine.ToString("d");
+            viewHolder.attivazione.Text = "Gettoni totali: "+ gettone.GettoniTotale.ToString();
+            viewHolder.dal.Text = "Gettoni usati: " + gettone.GettoniUsati.ToString();
+            viewHolder.al.Text = "Gettoni rimanenti: " + gettone.GettoniRimanenti.ToString();
         }
         public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
         {

@@ -101,7 +101,7 @@ namespace ElraZo.Droid
 
         public override bool OnOptionsItemSelected(IMenuItem item)
         {
-            if (item.ItemId == 16908332)
+            if (item.ItemId == Android.Resource.Id.Home)
             {
                 OnBackPressed();
             }
@@ -167,7 +167,7 @@ namespace ElraZo.Droid
 
             if (this.corsi == null || this.corsi.Count == 0)
             {
-                Snackbar.Make(FindViewById(Resource.Id.mainContent), "Nessuno corso disponibile", -1).Show();
+                Snackbar.Make(FindViewById(Resource.Id.mainContent), "Nessuno corso disponibile", Snackbar.LengthShort).Show();
                 return;
             }
 

@@ -58,7 +58,7 @@ namespace ElraZo.Droid
         }
         public override bool OnOptionsItemSelected(Android.Views.IMenuItem item)
         {
-            if (item.ItemId == 16908332)
+            if (item.ItemId == Android.Resource.Id.Home)
             {
                 OnBackPressed();
                 return true;

@@ -8,9 +8,9 @@ namespace ElraZo.Droid
 {
     public class LoyaltyAdapter : RecyclerView.Adapter
     {
-        List<Loyalty> servizi;
+        List<Loyalty> loyalty;
         DateTime fine;
-        DateTime inzio;
+        DateTime inizio;
 
         public event EventHandler<int> ItemClick;
         void OnItemClick(int position)
@@ -19,27 +19,27 @@ namespace ElraZo.Droid
                 ItemClick(this, position);
         }
 
-        public LoyaltyAdapter(List<Loyalty> servizi, DateTime inizio, DateTime fine)
+        public LoyaltyAdapter(List<Loyalty> loyalty, DateTime inizio, DateTime fine)
         {
-            this.servizi = servizi;
-            inzio = inizio;
+            this.loyalty = loyalty;
+            this.inizio = inizio;
             this.fine = fine;
         }
 
         public override int ItemCount
         {
-            get { return servizi.Count; }
+            get { return loyalty.Count; }
         }
 
         public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)
         {
             var vh = holder as LoyaltyAdapterHolder;
-            Loyalty l = servizi[position];
+            Loyalty l = loyalty[position];
 
 
             vh.nome.Text = l.Description;
             vh.punti.Text = "Saldo punti: " + Funzioni.formattaNumero(l.PointBalance);
-            vh.dal.Text = "Dal: " + inzio.ToString("d");
+            vh.dal.Text = "Dal: " + inizio.ToString("d");
             vh.al.Text = "Al: " + fine.ToString("d");
 
 

@@ -708,7 +708,7 @@ namespace ElraZo.Droid
 
 		protected override void OnCreate(Bundle savedInstanceState)
 		{
-			if ((int)Build.VERSION.SdkInt >= 21)
+			if (Build.VERSION.SdkInt >= BuildVersionCodes.Lollipop)
 			{
 				this.Window.AddFlags(WindowManagerFlags.DrawsSystemBarBackgrounds);
 			}
@@ -785,7 +785,7 @@ namespace ElraZo.Droid
 			GetUpdate();
 
 			
-			bool deeplinkrate = (bool)Intent.GetBooleanExtra("NOTIFICA_RATE",false);
+			bool deeplinkrate = Intent.GetBooleanExtra("NOTIFICA_RATE",false);
 			if (deeplinkrate)
             {
 				StartActivity(typeof(PagamentoRateActivity));
@@ -1181,7 +1181,7 @@ namespace ElraZo.Droid
 
 		void CreateNotificationChannel()
 		{
-			if ((int)Build.VERSION.SdkInt < 26)
+			if (Build.VERSION.SdkInt < BuildVersionCodes.O)
 			{
 				return;
 			}

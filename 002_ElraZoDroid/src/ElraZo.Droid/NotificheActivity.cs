@@ -24,7 +24,7 @@ namespace ElraZo.Droid
     {
         protected override void OnCreate(Bundle savedInstanceState)
         {
-            SetActivityType(10);
+            SetActivityType(NewsBaseActivity.NOTIFICHE_ACTIVITY);
 
             base.OnCreate(savedInstanceState);
         }

@@ -518,8 +518,8 @@ namespace ElraZo.Droid
                     view = activity.LayoutInflater.Inflate(Resource.Layout.AbbonamentoSpinner, parent, false);
                 }
 
-                var morningSlotTitle = view.FindViewById<TextView>(Resource.Id.abbonamenti_spinner_nomeAbbonamento);
-                morningSlotTitle.Text = list[position];
+                var nomeAbbonamento = view.FindViewById<TextView>(Resource.Id.abbonamenti_spinner_nomeAbbonamento);
+                nomeAbbonamento.Text = list[position];
 
                 return view;
             }

@@ -25,7 +25,7 @@ namespace ElraZo.Droid
         TextView odomenica;
         protected override void OnCreate(Bundle savedInstanceState)
         {
-            if ((int)Build.VERSION.SdkInt >= 21)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.Lollipop)
             {
                 this.Window.AddFlags(WindowManagerFlags.DrawsSystemBarBackgrounds);
             }
@@ -47,16 +47,16 @@ namespace ElraZo.Droid
 
         public async void settaSettimana()
         {
-            var prenotazioniList = await Service.GetOrariReception();
-            if (prenotazioniList != null)
+            var orari = await Service.GetOrariReception();
+            if (orari != null)
             {
-                olunedi.Text = !string.IsNullOrEmpty(prenotazioniList.Lunedi) ? prenotazioniList.Lunedi.Replace(" ","\n") : "";
-                omartedi.Text = !string.IsNullOrEmpty(prenotazioniList.Martedi) ? prenotazioniList.Martedi.Replace(" ", "\n") : "";
-                omercoledi.Text = !string.IsNullOrEmpty(prenotazioniList.Mercoledi) ? prenotazioniList.Mercoledi.Replace(" ", "\n") : "";
-                ogiovedi.Text = !string.IsNullOrEmpty(prenotazioniList.Giovedi) ? prenotazioniList.Giovedi.Replace(" ", "\n") : "";
-                ovenerdi.Text = !string.IsNullOrEmpty(prenotazioniList.Venerdi) ? prenotazioniList.Venerdi.Replace(" ", "\n") : "";
-                osabato.Text = !string.IsNullOrEmpty(prenotazioniList.Sabato) ? prenotazioniList.Sabato.Replace(" ", "\n") : "";
-                odomenica.Text = !string.IsNullOrEmpty(prenotazioniList.Domenica) ? prenotazioniList.Domenica.Replace(" "  , "\n" ): "";
+                olunedi.Text = !string.IsNullOrEmpty(orari.Lunedi) ? orari.Lunedi.Replace(" ","\n") : "";
+                omartedi.Text = !string.IsNullOrEmpty(orari.Martedi) ? orari.Martedi.Replace(" ", "\n") : "";
+                omercoledi.Text = !string.IsNullOrEmpty(orari.Mercoledi) ? orari.Mercoledi.Replace(" ", "\n") : "";
+                ogiovedi.Text = !string.IsNullOrEmpty(orari.Giovedi) ? orari.Giovedi.Replace(" ", "\n") : "";
+                ovenerdi.Text = !string.IsNullOrEmpty(orari.Venerdi) ? orari.Venerdi.Replace(" ", "\n") : "";
+                osabato.Text = !string.IsNullOrEmpty(orari.Sabato) ? orari.Sabato.Replace(" ", "\n") : "";
+                odomenica.Text = !string.IsNullOrEmpty(orari.Domenica) ? orari.Domenica.Replace(" "  , "\n" ): "";
             }
             else
             {

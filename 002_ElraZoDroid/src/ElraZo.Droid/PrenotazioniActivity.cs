@@ -35,7 +35,7 @@ namespace ElraZo.Droid
 
         protected override void OnCreate(Bundle savedInstanceState)
         {
-            if ((int)Build.VERSION.SdkInt >= 21)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.Lollipop)
             {
                 this.Window.AddFlags(WindowManagerFlags.DrawsSystemBarBackgrounds);
             }
@@ -105,7 +105,7 @@ namespace ElraZo.Droid
 
         public void TryCalendarAsync()
         {
-            if ((int)Build.VERSION.SdkInt < 23)
+            if (Build.VERSION.SdkInt < BuildVersionCodes.M)
             {
                 Config.CalendarPermission = true;
             }
@@ -206,7 +206,7 @@ namespace ElraZo.Droid
         }
         #endregion
 
-        #region stateoftheart
+        #region Caricamento dati
         private async void PrendiPrenotazioni()
         {
             try
@@ -290,7 +290,7 @@ namespace ElraZo.Droid
             CalendarView.SetOnDateChangedListener(new DataLister(this));
             CalendarView.SetOnMonthChangedListener(new OnMonthChangedListener(this));
             lista.SetLayoutManager(new LinearLayoutManager(Activity));
-            if ((int)Build.VERSION.SdkInt >= 21)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.Lollipop)
             {
                 lista.NestedScrollingEnabled = false;
             }
@@ -442,11 +442,11 @@ namespace ElraZo.Droid
             contex.mese = p1.Month;
             contex.giorno = p1.Day;
             contex.corsiLista.Clear();
-            List<Corso> coresa = new List<Corso>();
-            coresa.AddRange(contex.corsi.FindAll(obj => obj.getDate().Year == p1.Year
+            List<Corso> corsiGiorno = new List<Corso>();
+            corsiGiorno.AddRange(contex.corsi.FindAll(obj => obj.getDate().Year == p1.Year
                    && obj.getDate().Month == p1.Month + 1
                    && obj.getDate().Day == p1.Day));
-            contex.corsiLista.AddRange(coresa.OrderBy(arg => arg.StartDateTime));
+            contex.corsiLista.AddRange(corsiGiorno.OrderBy(arg => arg.StartDateTime));
             contex.adapter.NotifyDataSetChanged();
             if (contex.corsiLista != null && contex.corsiLista.Count > 0)
             {
@@ -464,7 +464,7 @@ namespace ElraZo.Droid
         List<Corso> corsi;
         List<Corso> corsiGiorno;
         List<Sospensioni> sospensioni;
-        Abbonamento abbonamenti;
+        Abbonamento abbonamentoScelto;
         NuovaPrenotazioneActivity activity;
         public DecorazioneGiorni(List<Corso> corsi, List<Sospensioni> sospensioni, NuovaPrenotazioneActivity activity, bool checkAbbonamento = true)
         {
@@ -476,7 +476,7 @@ namespace ElraZo.Droid
               activity.CheckSingleAbbonamento(new DateTime(activity.year, activity.month, 1), false);
             if (activity.abbonamenti != null && activity.abbonamenti.Count > 0)
             {
-                abbonamenti = activity.abbonamenti[activity.AbbonamentiIndex];
+                abbonamentoScelto = activity.abbonamenti[activity.AbbonamentiIndex];
             }
         }
         public void Decorate(DayViewFacade dayViewFacade)
@@ -502,7 +502,7 @@ namespace ElraZo.Droid
             {
                 return false;
             }
-            if (abbonamenti != null && abbonamenti.GetDataInizio() <= dateMod && dateMod <= abbonamenti.GetDataFine())
+            if (abbonamentoScelto != null && abbonamentoScelto.GetDataInizio() <= dateMod && dateMod <= abbonamentoScelto.GetDataFine())
             {
                 abbonamento = true;
                 SetDecorator(Resource.Drawable.calendario_abbonamento);
@@ -541,7 +541,7 @@ namespace ElraZo.Droid
             {
                 foreach (Sospensioni s in sospensioni)
                 {
-                    if (abbonamenti != null && s.IDIscrizione == abbonamenti.IDIscrizione && dateMod >= s.GetDataInizioSospensione() && dateMod <= s.GetDataFineSospensione())
+                    if (abbonamentoScelto != null && s.IDIscrizione == abbonamentoScelto.IDIscrizione && dateMod >= s.GetDataInizioSospensione() && dateMod <= s.GetDataFineSospensione())
                     {
                         SetDecorator(Resource.Drawable.calendario_sospeso);
                         return true;
@@ -563,7 +563,7 @@ namespace ElraZo.Droid
 
         void SetDecorator(int res)
         {
-            if ((int)Build.VERSION.SdkInt >= 21)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.Lollipop)
             {
                 dayViewFacade.SetSelectionDrawable(activity.Resources.GetDrawable(res, activity.Theme));
             }

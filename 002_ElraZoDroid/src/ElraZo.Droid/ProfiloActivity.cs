@@ -63,7 +63,7 @@ namespace ElraZo.Droid
 
         public override bool OnOptionsItemSelected(IMenuItem item)
         {
-            if (item.ItemId == 16908332)
+            if (item.ItemId == Android.Resource.Id.Home)
             {
                 OnBackPressed();
             }

@@ -21,7 +21,7 @@ namespace ElraZo.Droid
         List<Rata> Rate = new List<Rata>();
         protected override void OnCreate(Bundle savedInstanceState)
         {
-            if ((int)Android.OS.Build.VERSION.SdkInt >= 21)
+            if (Android.OS.Build.VERSION.SdkInt >= Android.OS.BuildVersionCodes.Lollipop)
             {
                 Window.AddFlags(WindowManagerFlags.DrawsSystemBarBackgrounds);
             }
@@ -53,7 +53,7 @@ namespace ElraZo.Droid
         }
         public override bool OnOptionsItemSelected(Android.Views.IMenuItem item)
         {
-            if (item.ItemId == 16908332)
+            if (item.ItemId == Android.Resource.Id.Home)
             {
                 this.OnBackPressed();
             }

@@ -26,7 +26,7 @@ namespace ElraZo.Droid
 
         protected override void OnCreate(Bundle savedInstanceState)
         {
-            if ((int)Android.OS.Build.VERSION.SdkInt >= 21)
+            if (Android.OS.Build.VERSION.SdkInt >= Android.OS.BuildVersionCodes.Lollipop)
             {
                 Window.AddFlags(WindowManagerFlags.DrawsSystemBarBackgrounds);
             }
@@ -51,12 +51,12 @@ namespace ElraZo.Droid
                     alert.SetPositiveButton("OK", async (senderAlert, args) =>
                     {
                         ISharedPreferences prefsFCM = Android.Preferences.PreferenceManager.GetDefaultSharedPreferences(this);
-                        var s = prefsFCM.GetString("GCM_REGISTRATION_TOKEN", "");
-                        var f = await Service.SetRegali(this.codice.Text, s, nome_omaggio, Config.utenteCorrente.Nome + " " + Config.utenteCorrente.Cognome, Config.utenteCorrente.WebLogin, "AND", Config.utenteCorrente.IDUtente.ToString());
+                        var token = prefsFCM.GetString("GCM_REGISTRATION_TOKEN", "");
+                        var messaggio = await Service.SetRegali(this.codice.Text, token, nome_omaggio, Config.utenteCorrente.Nome + " " + Config.utenteCorrente.Cognome, Config.utenteCorrente.WebLogin, "AND", Config.utenteCorrente.IDUtente.ToString());
 
                         AndroidX.AppCompat.App.AlertDialog.Builder alert1 = new AndroidX.AppCompat.App.AlertDialog.Builder(this);
                         alert1.SetTitle("Regali");
-                        alert1.SetMessage(f);
+                        alert1.SetMessage(messaggio);
                         alert1.SetNegativeButton("OK", (sender, e) => { });
                         alert1.Create().Show();
                     });
@@ -70,11 +70,11 @@ namespace ElraZo.Droid
 
         private async void GetOmaggi()
         {
-            var var = await Service.GetOmaggi();
+            var omaggiRicevuti = await Service.GetOmaggi();
 
-            if ((var != null) && (var.Count > 0))
+            if ((omaggiRicevuti != null) && (omaggiRicevuti.Count > 0))
             {
-                foreach (Service.Omaggio omaggio in var)
+                foreach (Service.Omaggio omaggio in omaggiRicevuti)
                 {
                     this.omaggi.Add(omaggio.tipo_regalo);
                 }

@@ -12,7 +12,7 @@ namespace ElraZo.Droid
 {
     public class SospensioniAdapter : RecyclerView.Adapter
     {
-        private List<Sospensioni> servizi;
+        private List<Sospensioni> sospensioni;
         public event EventHandler<int> ItemClick;
 
         private void OnItemClick(int position)
@@ -23,48 +23,48 @@ namespace ElraZo.Droid
             }
         }
 
-        public SospensioniAdapter(List<Sospensioni> servizi)
+        public SospensioniAdapter(List<Sospensioni> sospensioni)
         {
-            this.servizi = servizi;
+            this.sospensioni = sospensioni;
         }
 
         public override int ItemCount
         {
             get
             {
-                return servizi.Count;
+                return sospensioni.Count;
             }
         }
 
         public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)
         {
-            var abbonamentiHolder = holder as SospensioniAdapterHolder;
-            var servizio = servizi[position];
+            var sospensioniHolder = holder as SospensioniAdapterHolder;
+            var sospensione = sospensioni[position];
 
 
-            abbonamentiHolder.nome.Text = servizio.Descrizione;
-            if (string.IsNullOrEmpty(servizio.Causale))
-                abbonamentiHolder.causale.Text = "Causale: Altro";
+            sospensioniHolder.nome.Text = sospensione.Descrizione;
+            if (string.IsNullOrEmpty(sospensione.Causale))
+                sospensioniHolder.causale.Text = "Causale: Altro";
             else
-                abbonamentiHolder.causale.Text = "Causale: " + servizio.Causale;
+                sospensioniHolder.causale.Text = "Causale: " + sospensione.Causale;
 
-            abbonamentiHolder.descrizione.Text = servizio.DescrizioneLunga;
-            abbonamentiHolder.dal.Visibility = ViewStates.Visible;
-            abbonamentiHolder.al.Visibility = ViewStates.Visible;
-            if (servizio.GetDataInizio().Length > 0)
-                abbonamentiHolder.dal.Text = "Dal: " + servizio.GetDataInizio();
+            sospensioniHolder.descrizione.Text = sospensione.DescrizioneLunga;
+            sospensioniHolder.dal.Visibility = ViewStates.Visible;
+            sospensioniHolder.al.Visibility = ViewStates.Visible;
+            if (sospensione.GetDataInizio().Length > 0)
+                sospensioniHolder.dal.Text = "Dal: " + sospensione.GetDataInizio();
             else
-                abbonamentiHolder.dal.Visibility = ViewStates.Gone;
+                sospensioniHolder.dal.Visibility = ViewStates.Gone;
 
-            if (servizio.GetDataFine().Length > 0)
-                abbonamentiHolder.al.Text = "Al: " + servizio.GetDataFine();
+            if (sospensione.GetDataFine().Length > 0)
+                sospensioniHolder.al.Text = "Al: " + sospensione.GetDataFine();
             else
-                abbonamentiHolder.al.Visibility = ViewStates.Gone;
+                sospensioniHolder.al.Visibility = ViewStates.Gone;
 
-            abbonamentiHolder.giorni.Text = "Giorni effettivi sospesi: " + servizio.GetGiorniSospesi();
-            abbonamentiHolder.inizioAbb.Text = "Inizio abbonamento: " + servizio.GetDataInizioAbb();
-            abbonamentiHolder.fineAbb.Text = "Fine abbonamento: " + servizio.GetDataFineAbb();
-            abbonamentiHolder.fineOrigine.Text = "Fine abbonamento in origine: " + servizio.GetDataFineOrigineAbb();
+            sospensioniHolder.giorni.Text = "Giorni effettivi sospesi: " + sospensione.GetGiorniSospesi();
+            sospensioniHolder.inizioAbb.Text = "Inizio abbonamento: " + sospensione.GetDataInizioAbb();
+            sospensioniHolder.fineAbb.Text = "Fine abbonamento: " + sospensione.GetDataFineAbb();
+            sospensioniHolder.fineOrigine.Text = "Fine abbonamento in origine: " + sospensione.GetDataFineOrigineAbb();
         }
 
         public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
@@ -116,7 +116,7 @@ namespace ElraZo.Droid
 
         protected override void OnCreate(Bundle savedInstanceState)
         {
-            if ((int)Build.VERSION.SdkInt >= 21)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.Lollipop)
             {
                 Window.AddFlags(WindowManagerFlags.DrawsSystemBarBackgrounds);
 
@@ -144,7 +144,7 @@ namespace ElraZo.Droid
 
         public override bool OnOptionsItemSelected(IMenuItem item)
         {
-            if (item.ItemId == 16908332)
+            if (item.ItemId == Android.Resource.Id.Home)
             {
                 OnBackPressed();
                 return true;
@@ -184,17 +184,17 @@ namespace ElraZo.Droid
             {
                 var abbonamento = abbonamenti[e];
 
-                var serviziIntent = new Intent(this, typeof(SospensioneAbbonamentoActivity));
-                serviziIntent.PutExtra("IDUtente", abbonamento.IDUtente);
-                serviziIntent.PutExtra("IDIscrizione", abbonamento.IDIscrizione);
-                serviziIntent.PutExtra("DataInizioAbb", abbonamento.GetDataInizioAbb());
-                serviziIntent.PutExtra("DataFineAbb", abbonamento.DataFineAbb);
-                serviziIntent.PutExtra("Descrizione", abbonamento.Descrizione);
-                serviziIntent.PutExtra("DescrizioneLunga", abbonamento.DescrizioneLunga);
-                serviziIntent.PutExtra("NomeAbbonamento", abbonamento.NomeAbbonamento);
+                var intent = new Intent(this, typeof(SospensioneAbbonamentoActivity));
+                intent.PutExtra("IDUtente", abbonamento.IDUtente);
+                intent.PutExtra("IDIscrizione", abbonamento.IDIscrizione);
+                intent.PutExtra("DataInizioAbb", abbonamento.GetDataInizioAbb());
+                intent.PutExtra("DataFineAbb", abbonamento.DataFineAbb);
+                intent.PutExtra("Descrizione", abbonamento.Descrizione);
+                intent.PutExtra("DescrizioneLunga", abbonamento.DescrizioneLunga);
+                intent.PutExtra("NomeAbbonamento", abbonamento.NomeAbbonamento);
 
 
-                StartActivity(serviziIntent);
+                StartActivity(intent);
                 OverridePendingTransition(Resource.Animation.push_left_in, Resource.Animation.push_left_out);
             }
             catch (Exception exc)

@@ -43,7 +43,7 @@ namespace ElraZo.Droid
 
         protected override void OnCreate(Bundle savedInstanceState)
         {
-            if ((int)Android.OS.Build.VERSION.SdkInt >= 21)
+            if (Android.OS.Build.VERSION.SdkInt >= Android.OS.BuildVersionCodes.Lollipop)
             {
                 Window.AddFlags(WindowManagerFlags.DrawsSystemBarBackgrounds);
             }
@@ -270,7 +270,7 @@ namespace ElraZo.Droid
 
         public override bool OnOptionsItemSelected(Android.Views.IMenuItem item)
         {
-            if (item.ItemId == 16908332)
+            if (item.ItemId == Android.Resource.Id.Home)
             {
                 this.OnBackPressed();
             }
@@ -350,7 +350,7 @@ namespace ElraZo.Droid
                     {
                         if (d <= s.GetDataFineSospensione().AddDays(1))
                         {
-                            if ((int)Android.OS.Build.VERSION.SdkInt >= 21)
+                            if (Android.OS.Build.VERSION.SdkInt >= Android.OS.BuildVersionCodes.Lollipop)
                             {
                                 this.dayViewFacade.SetSelectionDrawable(this.activity.Resources.GetDrawable(Resource.Drawable.calendarsospe, this.activity.Theme));
                             }
@@ -367,7 +367,7 @@ namespace ElraZo.Droid
 
             if (this.abbonamento != null && this.abbonamento.GetDataInizio() <= d && d <= this.abbonamento.GetDataFine())
             {
-                if ((int)Android.OS.Build.VERSION.SdkInt >= 21)
+                if (Android.OS.Build.VERSION.SdkInt >= Android.OS.BuildVersionCodes.Lollipop)
                 {
                     this.dayViewFacade.SetSelectionDrawable(this.activity.Resources.GetDrawable(Resource.Drawable.calendarabbon, this.activity.Theme));
                 }

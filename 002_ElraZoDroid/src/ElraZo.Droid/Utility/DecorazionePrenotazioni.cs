@@ -91,7 +91,7 @@ namespace ElraZo.Droid.Utility
 
         private void SetDecorator(int res)
         {
-            if ((int)Android.OS.Build.VERSION.SdkInt >= 21)
+            if (Android.OS.Build.VERSION.SdkInt >= Android.OS.BuildVersionCodes.Lollipop)
                 dayViewFacade.SetSelectionDrawable(activity.Resources.GetDrawable(res, activity.Theme));
             else
                 dayViewFacade.SetSelectionDrawable(VectorDrawableCompat.Create(activity.Resources, res, activity.Theme));
