@@ -1,15 +1,8 @@
 using System;
-using System.Collections.Generic;
 using Android.App;
-using Android.Content;
 using Android.OS;
 using Android.Views;
-using Android.Widget;
 using AndroidX.AppCompat.App;
-using AndroidX.RecyclerView.Widget;
-using AndroidX.VectorDrawable.Graphics.Drawable;
-using Java.Lang;
-using MaterialCalendarLibrary;
 
 namespace ElraZo.Droid
 {

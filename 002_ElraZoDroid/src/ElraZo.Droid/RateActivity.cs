@@ -7,9 +7,6 @@ using Android.Views;
 using Android.Widget;
 using AndroidX.AppCompat.App;
 using AndroidX.RecyclerView.Widget;
-using AndroidX.VectorDrawable.Graphics.Drawable;
-using Java.Lang;
-using MaterialCalendarLibrary;
 
 namespace ElraZo.Droid
 {

@@ -6,10 +6,6 @@ using Android.OS;
 using Android.Views;
 using Android.Widget;
 using AndroidX.AppCompat.App;
-using AndroidX.RecyclerView.Widget;
-using AndroidX.VectorDrawable.Graphics.Drawable;
-using Java.Lang;
-using MaterialCalendarLibrary;
 
 namespace ElraZo.Droid
 {
